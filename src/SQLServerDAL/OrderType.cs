@@ -1,0 +1,8 @@
+namespace SQLServerDAL
+{
+    public enum OrderType
+    {
+        ASC = 0, 
+        DESC = 1
+    }
+}
