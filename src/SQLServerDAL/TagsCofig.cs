@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using DBUtility;
 using Common;
 namespace SQLServerDAL
 {

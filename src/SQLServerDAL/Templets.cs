@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using Maticsoft.DBUtility;//Please add references
-using MyLogerBiz;
 namespace SQLServerDAL
 {
 	/// <summary>

@@ -209,6 +209,17 @@ namespace MelmeRix.SQLServerDAL
         }
 
         /// <summary>
+        /// 判断记录是否存在（计数查询的结果大于0）
+        /// </summary>
+        /// <param name="strSql">计数查询语句</param>
+        /// <returns>是否存在</returns>
+        public static bool Exists(string strSql)
+        {
+            object obj = GetSingle(strSql);
+            return obj != null && Convert.ToInt32(obj) > 0;
+        }
+
+        /// <summary>
         /// 执行查询语句，返回SqlDataReader
         /// </summary>
         /// <param name="strSQL">查询语句</param>
@@ -337,6 +348,17 @@ namespace MelmeRix.SQLServerDAL
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 判断记录是否存在（计数查询的结果大于0）
+        /// </summary>
+        /// <param name="strSql">计数查询语句</param>
+        /// <returns>是否存在</returns>
+        public static bool Exists(string strSql, params SqlParameter[] cmdParms)
+        {
+            object obj = GetSingle(strSql, cmdParms);
+            return obj != null && Convert.ToInt32(obj) > 0;
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using MelmeRix.DBUtility;//请先添加引用
 namespace MelmeRix.SQLServerDAL.MR
 {
 	/// <summary>
@@ -82,7 +81,7 @@ namespace MelmeRix.SQLServerDAL.MR
 			parameters[27].Value = model.WeaveID;
             int rowsAffected;
             // The row count is discarded. Success is judged only by the key read back below.
-            DBUtility.DbHelperSQL.RunProcedure("UP_MR_Employee_ADD", parameters, out rowsAffected);			
+            DbHelperSQL.RunProcedure("UP_MR_Employee_ADD", parameters, out rowsAffected);			
 			// The unboxing cast needs the procedure to set @EmpID to an int. If it is left as
 			// DBNull, the cast throws InvalidCastException instead of returning a key.
 			return (int)parameters[0].Value;
@@ -158,7 +157,7 @@ namespace MelmeRix.SQLServerDAL.MR
 			parameters[28].Value = model.WeaveID;
 			parameters[29].Value = model.Resume;
             int rowsAffected;
-            DBUtility.DbHelperSQL.RunProcedure("UP_MR_Employee_Update", parameters, out rowsAffected);
+            DbHelperSQL.RunProcedure("UP_MR_Employee_Update", parameters, out rowsAffected);
 			// As in Add, a DBNull in @Confirm makes this cast throw.
 			return (int)parameters[27].Value;
 		}
@@ -179,7 +178,7 @@ namespace MelmeRix.SQLServerDAL.MR
             parameters[1].Value = model.OfficeTel;
             parameters[2].Value = model.OfficeFax;
             int rowsAffected;
-            DBUtility.DbHelperSQL.RunProcedure("UP_MR_Employee_UpdateTelAndFax", parameters,out rowsAffected);
+            DbHelperSQL.RunProcedure("UP_MR_Employee_UpdateTelAndFax", parameters,out rowsAffected);
         }
 
         /// <summary>
@@ -223,7 +222,7 @@ namespace MelmeRix.SQLServerDAL.MR
             parameters[14].Value = model.GerSpecialty;
             parameters[15].Value = model.NativePlace;
             int rowsAffected;
-            DBUtility.DbHelperSQL.RunProcedure("UP_MR_Employee_UpdateForOldMan", parameters, out rowsAffected);
+            DbHelperSQL.RunProcedure("UP_MR_Employee_UpdateForOldMan", parameters, out rowsAffected);
             // This returns the row count reported by the helper, unlike Add and Update, which
             // return output parameters.
             return rowsAffected;
@@ -238,7 +237,7 @@ namespace MelmeRix.SQLServerDAL.MR
 					new SqlParameter("@EmpID", SqlDbType.Int,4)			};
 			parameters[0].Value = EmpID;
             int rowsAffected;
-            DBUtility.DbHelperSQL.RunProcedure("UP_MR_Employee_Delete", parameters,out rowsAffected);
+            DbHelperSQL.RunProcedure("UP_MR_Employee_Delete", parameters,out rowsAffected);
 			// The caller receives the row count as reported by the helper.
 			return rowsAffected;
 		}

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlClient;
-using MelmeRix.DBUtility;
 namespace MelmeRix.SQLServerDAL.MR
 {
 	/// <summary>
