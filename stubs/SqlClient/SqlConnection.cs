@@ -7,17 +7,19 @@ namespace System.Data.SqlClient
 {
     public sealed class SqlConnection : DbConnection
     {
-        internal readonly MySqlConnection Inner;
+        internal readonly MySqlConnection Inner = new MySqlConnection();
+        private string connectionString;
 
         public SqlConnection(string connectionString)
         {
-            Inner = new MySqlConnection(connectionString);
+            ConnectionString = connectionString;
         }
 
+        /// <summary>As given: MySqlConnector's own drops the password once open, and the BACKUP/RESTORE clients need it.</summary>
         public override string ConnectionString
         {
-            get { return Inner.ConnectionString; }
-            set { Inner.ConnectionString = value; }
+            get { return connectionString; }
+            set { Inner.ConnectionString = connectionString = value; }
         }
 
         public override string Database { get { return Inner.Database; } }
