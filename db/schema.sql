@@ -6,6 +6,148 @@ CREATE TABLE Author (
     AuthorIntroduction NVARCHAR(500)
 );
 
+CREATE TABLE Book (
+    BookID INT AUTO_INCREMENT PRIMARY KEY,
+    ChannelID INT,
+    CPID INT,
+    BookName NVARCHAR(250),
+    CoverPic NVARCHAR(250),
+    AuthorID INT,
+    Author NVARCHAR(50),
+    ReadCount INT,
+    DayDownloadCount INT,
+    WeekDownloadCount INT,
+    MonDownloadCount INT,
+    PostTime DATETIME,
+    Introduction NVARCHAR(500),
+    PageCount INT,
+    BookOrder INT,
+    BookState NVARCHAR(50),
+    Sources NVARCHAR(50),
+    ChapterNumber INT,
+    ChargesSection INT,
+    BillingUrl NVARCHAR(250),
+    ReleaseTime DATETIME,
+    StorageTime DATETIME,
+    UpdateTime DATETIME,
+    SynchronousTime DATETIME,
+    sectionDirectory NVARCHAR(500),
+    BookText LONGTEXT,
+    Words INT,
+    Weight NVARCHAR(10),
+    PromoteWrd NVARCHAR(50),
+    Tags NVARCHAR(50),
+    OperationState NVARCHAR(50),
+    IsChapters INT
+);
+
+CREATE TABLE Chapters (
+    ChaptersID INT AUTO_INCREMENT PRIMARY KEY,
+    BookID INT,
+    ChaptersNum INT,
+    ReCount INT,
+    ChaptersName NVARCHAR(250),
+    ChaptersContent LONGTEXT,
+    ContentNum INT,
+    PageCount INT
+);
+
+CREATE TABLE Classification (
+    ClassID INT AUTO_INCREMENT PRIMARY KEY,
+    ClassName NVARCHAR(50),
+    Keyword NVARCHAR(250),
+    ParentID INT,
+    pLevel INT,
+    pPath LONGTEXT,
+    IsOpen INT,
+    ClassUrl NVARCHAR(150),
+    ClassLogoUrl NVARCHAR(250),
+    UserID INT
+);
+
+CREATE TABLE Book_Classification (
+    Book_ClassificationID INT AUTO_INCREMENT PRIMARY KEY,
+    BookID INT,
+    ClassID INT
+);
+
+CREATE TABLE SynchronousBook (
+    SynchronousBookID INT AUTO_INCREMENT PRIMARY KEY,
+    CPBookID INT,
+    ChannelID INT,
+    ClasslID INT,
+    CPID INT,
+    synchronousBookName NVARCHAR(250),
+    CoverPic NVARCHAR(250),
+    Author NVARCHAR(20),
+    Introduction NVARCHAR(500),
+    BookState NVARCHAR(50),
+    Sources NVARCHAR(50),
+    ChapterNumber INT,
+    ChargesSection INT,
+    ReleaseTime DATETIME,
+    StorageTime DATETIME,
+    UpdateTime DATETIME,
+    SynchronousTime DATETIME,
+    sectionDirectory NVARCHAR(500),
+    BookText LONGTEXT,
+    Words INT,
+    BillingUrl NVARCHAR(250),
+    IsProcessing INT
+);
+
+CREATE TABLE DirectoryFileList (
+    DirectoryFileListID INT AUTO_INCREMENT PRIMARY KEY,
+    DirectoryFileListName NVARCHAR(250),
+    DirectoryPath NVARCHAR(500),
+    FileName NVARCHAR(500),
+    FileFix NVARCHAR(50),
+    FileLength INT,
+    CreateTime DATETIME,
+    UrlPath NVARCHAR(50)
+);
+
+CREATE TABLE Keywords (
+    KeywordsID INT AUTO_INCREMENT PRIMARY KEY,
+    Keyword NVARCHAR(250),
+    KeywordCompleteID INT,
+    IsProcessing INT,
+    CreateTime DATETIME
+);
+
+CREATE TABLE KeywordComplete (
+    KeywordCompleteID INT AUTO_INCREMENT PRIMARY KEY,
+    KeywordCompleteName NVARCHAR(50),
+    IsOpen INT
+);
+
+CREATE TABLE CP (
+    CPID INT AUTO_INCREMENT PRIMARY KEY,
+    CPName NVARCHAR(50),
+    CPCode NVARCHAR(50),
+    CPLogo NVARCHAR(250),
+    Introduction NVARCHAR(500),
+    BusinessContacts NVARCHAR(50),
+    BusinessContactPhone NVARCHAR(50),
+    BusinessContactEmail NVARCHAR(50),
+    TechnicalContact NVARCHAR(50),
+    TechnicalContactPhone NVARCHAR(50),
+    TechnicalContactEmail NVARCHAR(50),
+    CommunicationAddress NVARCHAR(250),
+    CompanyPhone NVARCHAR(50),
+    ICP NVARCHAR(50),
+    CPTypeID INT
+);
+
+-- The book list of Book.cs: a book with its channel (a top-level class), its partner and the names of its classes.
+CREATE VIEW V_Book AS
+SELECT b.*, ch.ClassName AS ChannelName, c.CPName, c.CPCode,
+    (SELECT GROUP_CONCAT(cl.ClassName) FROM Book_Classification bc JOIN Classification cl ON cl.ClassID = bc.ClassID
+     WHERE bc.BookID = b.BookID) AS ClassName
+FROM Book b
+LEFT JOIN Classification ch ON ch.ClassID = b.ChannelID
+LEFT JOIN CP c ON c.CPID = b.CPID;
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
