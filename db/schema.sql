@@ -148,6 +148,98 @@ FROM Book b
 LEFT JOIN Classification ch ON ch.ClassID = b.ChannelID
 LEFT JOIN CP c ON c.CPID = b.CPID;
 
+CREATE TABLE Tags (
+    TagsID INT AUTO_INCREMENT PRIMARY KEY,
+    TagsTypeID INT,
+    Tab NVARCHAR(50),
+    TagsName NVARCHAR(250),
+    TagsPath NVARCHAR(250),
+    TagsMethods NVARCHAR(50),
+    TagsCode LONGTEXT,
+    StarCode NVARCHAR(250),
+    EndCode NVARCHAR(250),
+    orderby NVARCHAR(50),
+    CssStyle NVARCHAR(50),
+    Introduction NVARCHAR(500),
+    TagsNote NVARCHAR(500)
+);
+
+CREATE TABLE TagsCofig (
+    TagsCofigID INT AUTO_INCREMENT PRIMARY KEY,
+    TagsID INT,
+    IsOpen INT,
+    TagsCofigType NVARCHAR(50),
+    TagsCofigName NVARCHAR(50),
+    TagsCofigValue NVARCHAR(250)
+);
+
+CREATE TABLE TagsType (
+    TagsTypeID INT AUTO_INCREMENT PRIMARY KEY,
+    TagsTypeName NVARCHAR(50),
+    ParentID INT,
+    pLevel INT,
+    pPath LONGTEXT
+);
+
+CREATE TABLE Templets (
+    TempletsID INT AUTO_INCREMENT PRIMARY KEY,
+    TempletsGroupID INT,
+    UserID INT,
+    TempletsFormat NVARCHAR(50),
+    TempletsName NVARCHAR(50),
+    TempletsPath NVARCHAR(250),
+    Introduction NVARCHAR(500),
+    TempletsContent LONGTEXT,
+    IsOpen INT,
+    CreateTime DATETIME,
+    UpdateTime DATETIME
+);
+
+CREATE TABLE TempletsGroup (
+    TempletsGroupID INT AUTO_INCREMENT PRIMARY KEY,
+    TempletsGroupName NVARCHAR(50),
+    IsOpen INT
+);
+
+CREATE TABLE TempletsTags (
+    TempletsTagsID INT AUTO_INCREMENT PRIMARY KEY,
+    TempletsID INT,
+    TagsID INT,
+    TagsIndex INT
+);
+
+CREATE TABLE Advertising (
+    AdvertisingID INT AUTO_INCREMENT PRIMARY KEY,
+    AdvertisingCode NVARCHAR(50),
+    AdvertisingName NVARCHAR(50),
+    Introduction NVARCHAR(500),
+    ADUrl NVARCHAR(250),
+    AdvertisingContent LONGTEXT
+);
+
+CREATE TABLE ToExcel (
+    ToExcelID INT AUTO_INCREMENT PRIMARY KEY,
+    UserID INT,
+    ToExcelName NVARCHAR(50),
+    StrTable NVARCHAR(150),
+    StrTitle NVARCHAR(2500),
+    StrVal NVARCHAR(2500),
+    strCondition LONGTEXT,
+    ArrListText LONGTEXT,
+    strorder NVARCHAR(50),
+    Sort NVARCHAR(50),
+    PostTime DATETIME
+);
+
+-- Tags.cs lists a tag with the name of its type.
+CREATE VIEW V_Tags AS
+SELECT t.*, y.TagsTypeName FROM Tags t LEFT JOIN TagsType y ON y.TagsTypeID = t.TagsTypeID;
+
+-- TagsCofig.cs lists a setting with its tag, the tag's type and whether it is on, in words.
+CREATE VIEW V_TagsCofig AS
+SELECT c.*, y.TagsTypeName, t.TagsName, CASE WHEN c.IsOpen = 1 THEN '开启' ELSE '关闭' END AS isopenname
+FROM TagsCofig c LEFT JOIN Tags t ON t.TagsID = c.TagsID LEFT JOIN TagsType y ON y.TagsTypeID = t.TagsTypeID;
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
