@@ -240,6 +240,96 @@ CREATE VIEW V_TagsCofig AS
 SELECT c.*, y.TagsTypeName, t.TagsName, CASE WHEN c.IsOpen = 1 THEN '开启' ELSE '关闭' END AS isopenname
 FROM TagsCofig c LEFT JOIN Tags t ON t.TagsID = c.TagsID LEFT JOIN TagsType y ON y.TagsTypeID = t.TagsTypeID;
 
+CREATE TABLE Permissions (
+    PermissionsID INT AUTO_INCREMENT PRIMARY KEY,
+    ParentID INT,
+    pPath LONGTEXT,
+    pLevel INT,
+    ChildNodesNum INT,
+    PermissionsName NVARCHAR(50),
+    LogoRights NVARCHAR(50)
+);
+
+CREATE TABLE Permissions_Role (
+    Permissions_RoleID INT AUTO_INCREMENT PRIMARY KEY,
+    PermissionsID INT,
+    RoleID INT
+);
+
+CREATE TABLE Menu_Permissions (
+    Menu_PermissionsID INT AUTO_INCREMENT PRIMARY KEY,
+    MenuID INT,
+    PermissionsID INT
+);
+
+CREATE TABLE AppLog (
+    AppLogID INT AUTO_INCREMENT PRIMARY KEY,
+    AppLogContent LONGTEXT,
+    VisitUserID INT,
+    UserTel NVARCHAR(20),
+    MobileModel NVARCHAR(50),
+    MobilePlatform NVARCHAR(50),
+    Operators NVARCHAR(50),
+    Provinces NVARCHAR(50),
+    City NVARCHAR(50),
+    VisitPage NVARCHAR(250),
+    LinkUrl NVARCHAR(250),
+    AdvertisingID INT,
+    AdMark NVARCHAR(50),
+    CPID INT,
+    BookID INT,
+    BookName NVARCHAR(250),
+    Author NVARCHAR(20),
+    BookState NVARCHAR(50),
+    Sources NVARCHAR(50),
+    BookClass NVARCHAR(500),
+    QudaoID INT,
+    IP NVARCHAR(20),
+    CreateTime DATETIME
+);
+
+CREATE TABLE SysLogType (
+    SysLogTypeID INT AUTO_INCREMENT PRIMARY KEY,
+    SysLogTypeName NVARCHAR(50)
+);
+
+-- Menus and roles that the permission views name; no class of this code writes them.
+CREATE TABLE Menu (
+    MenuID INT AUTO_INCREMENT PRIMARY KEY,
+    MenuParentID INT,
+    MenuName NVARCHAR(50),
+    ImgUrl NVARCHAR(250),
+    MenuUrl NVARCHAR(250),
+    MenuView INT,
+    MenuContent NVARCHAR(500),
+    MenuOrder INT,
+    HelpUrl NVARCHAR(250)
+);
+
+CREATE TABLE Role (
+    RoleID INT AUTO_INCREMENT PRIMARY KEY,
+    RoleName NVARCHAR(50)
+);
+
+-- A permission with the name of its parent.
+CREATE VIEW V_Permissions AS
+SELECT p.*, parent.PermissionsName AS ParentName
+FROM Permissions p LEFT JOIN Permissions parent ON parent.PermissionsID = p.ParentID;
+
+-- A role's permission.
+CREATE VIEW V_Permissions_Role AS
+SELECT pr.Permissions_RoleID, p.PermissionsID, p.ParentID, p.ParentName, p.pPath, p.pLevel, p.ChildNodesNum,
+    p.PermissionsName, p.LogoRights, pr.RoleID, r.RoleName
+FROM Permissions_Role pr JOIN V_Permissions p ON p.PermissionsID = pr.PermissionsID LEFT JOIN Role r ON r.RoleID = pr.RoleID;
+
+-- A menu's permission, with the menu's parent.
+CREATE VIEW V_Menu_Permissions AS
+SELECT mp.Menu_PermissionsID, m.MenuID, m.MenuParentID, parent.MenuName AS MenuParentName, m.MenuName, m.ImgUrl,
+    m.MenuUrl, m.MenuView, m.MenuContent, m.MenuOrder, m.HelpUrl, p.PermissionsID, p.ParentID, p.ParentName, p.pPath,
+    p.pLevel, p.ChildNodesNum, p.PermissionsName, p.LogoRights
+FROM Menu_Permissions mp JOIN Menu m ON m.MenuID = mp.MenuID LEFT JOIN Menu parent ON parent.MenuID = m.MenuParentID
+JOIN V_Permissions p ON p.PermissionsID = mp.PermissionsID;
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its

@@ -395,7 +395,6 @@ namespace SQLServerDAL
 			strSql.Append(" where PermissionsID=@PermissionsID ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
-					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
 					new SqlParameter("@ParentID", SqlDbType.Int,4),
 					new SqlParameter("@pPath", SqlDbType.NText),
 					new SqlParameter("@pLevel", SqlDbType.Int,4),
@@ -403,13 +402,12 @@ namespace SQLServerDAL
 					new SqlParameter("@PermissionsName", SqlDbType.NVarChar,50),
 					new SqlParameter("@LogoRights", SqlDbType.NVarChar,50)};
 			parameters[0].Value = PermissionsID;
-			parameters[1].Value = PermissionsID;
-			parameters[2].Value = ParentID;
-			parameters[3].Value = pPath;
-			parameters[4].Value = pLevel;
-			parameters[5].Value = ChildNodesNum;
-			parameters[6].Value = PermissionsName;
-			parameters[7].Value = LogoRights;
+			parameters[1].Value = ParentID;
+			parameters[2].Value = pPath;
+			parameters[3].Value = pLevel;
+			parameters[4].Value = ChildNodesNum;
+			parameters[5].Value = PermissionsName;
+			parameters[6].Value = LogoRights;
 
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}
@@ -430,7 +428,6 @@ namespace SQLServerDAL
 			strSql.Append(" where PermissionsID=@PermissionsID ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
-					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
 					new SqlParameter("@ParentID", SqlDbType.Int,4),
 					new SqlParameter("@pPath", SqlDbType.NText),
 					new SqlParameter("@pLevel", SqlDbType.Int,4),
@@ -438,13 +435,12 @@ namespace SQLServerDAL
 					new SqlParameter("@PermissionsName", SqlDbType.NVarChar,50),
 					new SqlParameter("@LogoRights", SqlDbType.NVarChar,50)};
 			parameters[0].Value = model.PermissionsID;
-			parameters[1].Value = model.PermissionsID;
-			parameters[2].Value = model.ParentID;
-			parameters[3].Value = model.pPath;
-			parameters[4].Value = model.pLevel;
-			parameters[5].Value = model.ChildNodesNum;
-			parameters[6].Value = model.PermissionsName;
-			parameters[7].Value = model.LogoRights;
+			parameters[1].Value = model.ParentID;
+			parameters[2].Value = model.pPath;
+			parameters[3].Value = model.pLevel;
+			parameters[4].Value = model.ChildNodesNum;
+			parameters[5].Value = model.PermissionsName;
+			parameters[6].Value = model.LogoRights;
 
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}

@@ -198,13 +198,11 @@ namespace SQLServerDAL
 			strSql.Append(" where Permissions_RoleID=@Permissions_RoleID ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@Permissions_RoleID", SqlDbType.Int,4),
-					new SqlParameter("@Permissions_RoleID", SqlDbType.Int,4),
 					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
 					new SqlParameter("@RoleID", SqlDbType.Int,4)};
 			parameters[0].Value = Permissions_RoleID;
-			parameters[1].Value = Permissions_RoleID;
-			parameters[2].Value = PermissionsID;
-			parameters[3].Value = RoleID;
+			parameters[1].Value = PermissionsID;
+			parameters[2].Value = RoleID;
 
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}
@@ -221,13 +219,11 @@ namespace SQLServerDAL
 			strSql.Append(" where Permissions_RoleID=@Permissions_RoleID ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@Permissions_RoleID", SqlDbType.Int,4),
-					new SqlParameter("@Permissions_RoleID", SqlDbType.Int,4),
 					new SqlParameter("@PermissionsID", SqlDbType.Int,4),
 					new SqlParameter("@RoleID", SqlDbType.Int,4)};
 			parameters[0].Value = model.Permissions_RoleID;
-			parameters[1].Value = model.Permissions_RoleID;
-			parameters[2].Value = model.PermissionsID;
-			parameters[3].Value = model.RoleID;
+			parameters[1].Value = model.PermissionsID;
+			parameters[2].Value = model.RoleID;
 
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}
