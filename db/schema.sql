@@ -330,6 +330,89 @@ SELECT mp.Menu_PermissionsID, m.MenuID, m.MenuParentID, parent.MenuName AS MenuP
 FROM Menu_Permissions mp JOIN Menu m ON m.MenuID = mp.MenuID LEFT JOIN Menu parent ON parent.MenuID = m.MenuParentID
 JOIN V_Permissions p ON p.PermissionsID = mp.PermissionsID;
 
+CREATE TABLE CPType (
+    CPTypeID INT AUTO_INCREMENT PRIMARY KEY,
+    CPTypeName NVARCHAR(50)
+);
+CREATE TABLE Qudao (
+    QudaoID INT AUTO_INCREMENT PRIMARY KEY,
+    ParentID INT,
+    pLevel INT,
+    pPath LONGTEXT,
+    QudaoName NVARCHAR(50),
+    Introduction NVARCHAR(500)
+);
+CREATE TABLE VisitUser (
+    VisitUserID INT AUTO_INCREMENT PRIMARY KEY,
+    UserName NVARCHAR(50),
+    UserTel NVARCHAR(20),
+    MobileModel NVARCHAR(50),
+    MobilePlatform NVARCHAR(50),
+    Operators NVARCHAR(50),
+    Provinces NVARCHAR(50),
+    City NVARCHAR(50),
+    Imei NVARCHAR(100),
+    CreateTime DATETIME,
+    UpdateTime DATETIME,
+    Region NVARCHAR(50),
+    Address NVARCHAR(150),
+    LoginNum INT,
+    LastLoginTime DATETIME
+);
+CREATE TABLE Statistics (
+    StatisticsID INT AUTO_INCREMENT PRIMARY KEY,
+    Y INT,
+    M INT,
+    D INT,
+    H INT,
+    CPID INT,
+    CPName NVARCHAR(50),
+    BookID INT,
+    BookName NVARCHAR(250),
+    QudaoID INT,
+    QudaoName NVARCHAR(50),
+    PV INT,
+    UV INT,
+    StarTime DATETIME,
+    EndTime DATETIME
+);
+
+-- A partner with the name of its type.
+CREATE VIEW V_CP_CPType AS
+SELECT c.*, t.CPTypeName FROM CP c LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID;
+
+-- Visits (Statistics rows, one an hour) summed by book and hour, and by book and month.
+CREATE VIEW V_Book_H AS
+SELECT s.Y, s.M, s.D, s.H, MIN(s.StarTime) AS StarTime, MAX(s.EndTime) AS EndTime, s.BookID, b.BookName, b.Author,
+    s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, CAST(SUM(s.UV) AS INT) AS UV, CAST(SUM(s.PV) AS INT) AS PV
+FROM Statistics s JOIN Book b ON b.BookID = s.BookID LEFT JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
+GROUP BY s.Y, s.M, s.D, s.H, s.BookID, b.BookName, b.Author, s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName;
+
+CREATE VIEW V_Book_M AS
+SELECT s.Y, s.M, MIN(s.StarTime) AS StarTime, MAX(s.EndTime) AS EndTime, s.BookID, b.BookName, b.Author,
+    s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, CAST(SUM(s.UV) AS INT) AS UV, CAST(SUM(s.PV) AS INT) AS PV
+FROM Statistics s JOIN Book b ON b.BookID = s.BookID LEFT JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
+GROUP BY s.Y, s.M, s.BookID, b.BookName, b.Author, s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName;
+
+-- Visits summed by partner and hour, day and month; DayN is the number of days of the month that have visits.
+CREATE VIEW V_CP_H AS
+SELECT s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, s.Y, s.M, s.D, s.H, MIN(s.StarTime) AS StarTime,
+    MAX(s.EndTime) AS EndTime, CAST(SUM(s.UV) AS INT) AS UV, CAST(SUM(s.PV) AS INT) AS PV
+FROM Statistics s JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
+GROUP BY s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, s.Y, s.M, s.D, s.H;
+
+CREATE VIEW V_CP_D AS
+SELECT s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, s.Y, s.M, s.D, MIN(s.StarTime) AS StarTime,
+    MAX(s.EndTime) AS EndTime, CAST(SUM(s.UV) AS INT) AS UV, CAST(SUM(s.PV) AS INT) AS PV
+FROM Statistics s JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
+GROUP BY s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName, s.Y, s.M, s.D;
+
+CREATE VIEW V_CP_M AS
+SELECT s.Y, s.M, COUNT(DISTINCT s.D) AS DayN, s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName,
+    MIN(s.StarTime) AS StarTime, MAX(s.EndTime) AS EndTime, CAST(SUM(s.UV) AS INT) AS UV, CAST(SUM(s.PV) AS INT) AS PV
+FROM Statistics s JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
+GROUP BY s.Y, s.M, s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName;
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
