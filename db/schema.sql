@@ -413,6 +413,110 @@ SELECT s.Y, s.M, COUNT(DISTINCT s.D) AS DayN, s.CPID, c.CPName, c.CPCode, c.CPTy
 FROM Statistics s JOIN CP c ON c.CPID = s.CPID LEFT JOIN CPType t ON t.CPTypeID = c.CPTypeID
 GROUP BY s.Y, s.M, s.CPID, c.CPName, c.CPCode, c.CPTypeID, t.CPTypeName;
 
+-- Office system (MelmeRix): branches, departments, employees and the lookups that employees name.
+CREATE TABLE MR_Branch (
+    BranchID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchName VARCHAR(50),
+    BranchCode VARCHAR(50)
+);
+
+CREATE TABLE MR_Weave (
+    WeaveID INT AUTO_INCREMENT PRIMARY KEY,
+    WeaveName VARCHAR(50)
+);
+
+CREATE TABLE MR_Department (
+    DepID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT,
+    DepParentID INT,
+    DepName VARCHAR(50),
+    Manager VARCHAR(50),
+    Tel VARCHAR(50),
+    Fax VARCHAR(50),
+    PostCode VARCHAR(50),
+    Address VARCHAR(500),
+    DepSortID INT,
+    DepTypeID INT
+);
+
+CREATE TABLE MR_Employee (
+    EmpID INT AUTO_INCREMENT PRIMARY KEY,
+    DepID INT,
+    EmpName VARCHAR(50),
+    LoginName VARCHAR(50),
+    CjgzsjDate VARCHAR(50),
+    PromoteDate VARCHAR(50),
+    SexID INT,
+    BirthDay VARCHAR(50),
+    IdCardNo VARCHAR(50),
+    Tel VARCHAR(50),
+    Mobile VARCHAR(50),
+    Email VARCHAR(50),
+    OfficeTel VARCHAR(50),
+    OfficeFax VARCHAR(50),
+    Address VARCHAR(500),
+    PositionID INT,
+    PartyID INT,
+    WedlockID INT,
+    NationID INT,
+    TechnicalLevelID INT,
+    EduCatID INT,
+    School VARCHAR(50),
+    GerTime VARCHAR(50),
+    GerSpecialty VARCHAR(50),
+    NativePlace VARCHAR(50),
+    EmployeeFlag CHAR(1),
+    WorkConfine VARCHAR(500),
+    WeaveID INT,
+    Resume VARCHAR(500),
+    SingletonBirthday VARCHAR(50),
+    SingletonRemark VARCHAR(200)
+);
+
+CREATE TABLE MR_Sex_B (
+    SexID INT AUTO_INCREMENT PRIMARY KEY,
+    SexName CHAR(2),
+    SexSortID CHAR(1)
+);
+
+CREATE TABLE MR_Party_B (
+    PartyID INT AUTO_INCREMENT PRIMARY KEY,
+    PartyName VARCHAR(50),
+    PartySortID INT
+);
+
+CREATE TABLE MR_Position_B (
+    PositionID INT AUTO_INCREMENT PRIMARY KEY,
+    PositionName VARCHAR(50),
+    PositionSortID INT
+);
+
+CREATE TABLE MR_Wedlock_B (
+    WedLockID INT AUTO_INCREMENT PRIMARY KEY,
+    WedLockName VARCHAR(50),
+    WedLockSortID INT
+);
+
+CREATE TABLE MR_Educat_B (
+    EduCatID INT AUTO_INCREMENT PRIMARY KEY,
+    EduCatName VARCHAR(50),
+    EduCatSortID INT
+);
+
+-- An employee's jobs; their work status filters the employee lists.
+CREATE TABLE MR_JobLog (
+    JogLogID INT AUTO_INCREMENT PRIMARY KEY,
+    Work_Unit VARCHAR(500),
+    EmpID INT,
+    WeaveID INT,
+    GuardCircs VARCHAR(500),
+    PositionID VARCHAR(50),
+    DepID VARCHAR(50),
+    JobDate DATETIME,
+    WorkStatusID INT,
+    DepID1 INT
+);
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
@@ -425,6 +529,372 @@ BEGIN
     PREPARE stmt FROM @sql;
     EXECUTE stmt;
     DEALLOCATE PREPARE stmt;
+END //
+
+-- Office system (MelmeRix) procedures. Their parameters keep the callers' names, so the columns are always named
+-- through a table alias. A text filter that is NULL or '' selects all; an ID list is comma-separated; an int filter
+-- of 0 or NULL selects all. A user (UserID) is the employee who signs in.
+CREATE PROCEDURE UP_MR_Department_ADD(OUT DepID INT, IN BranchID INT, IN DepParentID INT, IN DepName VARCHAR(50),
+    IN Manager VARCHAR(50), IN Tel VARCHAR(50), IN Fax VARCHAR(50), IN PostCode VARCHAR(50), IN Address VARCHAR(500),
+    IN DepSortID INT)
+BEGIN
+    INSERT INTO MR_Department(BranchID, DepParentID, DepName, Manager, Tel, Fax, PostCode, Address, DepSortID)
+    VALUES (BranchID, DepParentID, DepName, Manager, Tel, Fax, PostCode, Address, DepSortID);
+    SET DepID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Department_ADD_ForZhanWang(OUT DepID INT, IN BranchID INT, IN DepParentID INT,
+    IN DepName VARCHAR(50), IN DepTypeID INT)
+BEGIN
+    INSERT INTO MR_Department(BranchID, DepParentID, DepName, DepTypeID) VALUES (BranchID, DepParentID, DepName, DepTypeID);
+    SET DepID = LAST_INSERT_ID();
+END //
+
+-- The id of the department of that name, 0 when there is none.
+CREATE PROCEDURE UP_MR_Department_Exists(OUT DepID INT, IN DepName VARCHAR(50))
+BEGIN
+    SET DepID = IFNULL((SELECT d.DepID FROM MR_Department d WHERE d.DepName = DepName ORDER BY d.DepID LIMIT 1), 0);
+END //
+
+CREATE PROCEDURE UP_MR_Department_Update(IN DepID INT, IN BranchID INT, IN DepParentID INT, IN DepName VARCHAR(50),
+    IN Manager VARCHAR(50), IN Tel VARCHAR(50), IN Fax VARCHAR(50), IN PostCode VARCHAR(50), IN Address VARCHAR(500),
+    IN DepSortID INT)
+BEGIN
+    UPDATE MR_Department d SET d.BranchID = BranchID, d.DepParentID = DepParentID, d.DepName = DepName,
+        d.Manager = Manager, d.Tel = Tel, d.Fax = Fax, d.PostCode = PostCode, d.Address = Address, d.DepSortID = DepSortID
+    WHERE d.DepID = DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_UpdateTelAndFax(IN DepID INT, IN Tel VARCHAR(50), IN Fax VARCHAR(50))
+BEGIN
+    UPDATE MR_Department d SET d.Tel = Tel, d.Fax = Fax WHERE d.DepID = DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_Delete(IN DepID INT)
+BEGIN
+    DELETE d FROM MR_Department d WHERE d.DepID = DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_GetModel(IN DepID INT)
+BEGIN
+    SELECT d.*, b.BranchName FROM MR_Department d LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID WHERE d.DepID = DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_GetList()
+BEGIN
+    SELECT d.*, b.BranchName FROM MR_Department d LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    ORDER BY d.BranchID, d.DepSortID, d.DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_GetListByBranchID(IN BranchID INT)
+BEGIN
+    SELECT d.*, b.BranchName FROM MR_Department d LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE IFNULL(BranchID, 0) = 0 OR d.BranchID = BranchID ORDER BY d.DepSortID, d.DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Department_GetListByBranchIDList(IN BranchID VARCHAR(1000))
+BEGIN
+    SELECT d.*, b.BranchName FROM MR_Department d LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE IFNULL(BranchID, '') = '' OR FIND_IN_SET(d.BranchID, BranchID) ORDER BY d.BranchID, d.DepSortID, d.DepID;
+END //
+
+-- Departments with the names of their parents, in the order of their branches' codes.
+CREATE PROCEDURE UP_MR_Department_GetParentDepNameByBranchCode()
+BEGIN
+    SELECT d.*, p.DepName AS ParentDepName, b.BranchName, b.BranchCode
+    FROM MR_Department d LEFT JOIN MR_Department p ON p.DepID = d.DepParentID LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    ORDER BY b.BranchCode, d.DepSortID, d.DepID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_ADD(OUT EmpID INT, IN DepID INT, IN EmpName VARCHAR(50), IN LoginName VARCHAR(50),
+    IN CjgzsjDate VARCHAR(50), IN PromoteDate VARCHAR(50), IN SexID INT, IN BirthDay VARCHAR(50), IN IdCardNo VARCHAR(50),
+    IN Tel VARCHAR(50), IN Mobile VARCHAR(50), IN Email VARCHAR(50), IN OfficeTel VARCHAR(50), IN OfficeFax VARCHAR(50),
+    IN Address VARCHAR(500), IN PositionID INT, IN PartyID INT, IN WedlockID INT, IN NationID INT,
+    IN TechnicalLevelID INT, IN EduCatID INT, IN School VARCHAR(50), IN GerTime VARCHAR(50), IN GerSpecialty VARCHAR(50),
+    IN NativePlace VARCHAR(50), IN EmployeeFlag CHAR(1), IN WorkConfine VARCHAR(500), IN WeaveID INT)
+BEGIN
+    INSERT INTO MR_Employee(DepID, EmpName, LoginName, CjgzsjDate, PromoteDate, SexID, BirthDay, IdCardNo, Tel, Mobile,
+        Email, OfficeTel, OfficeFax, Address, PositionID, PartyID, WedlockID, NationID, TechnicalLevelID, EduCatID, School,
+        GerTime, GerSpecialty, NativePlace, EmployeeFlag, WorkConfine, WeaveID)
+    VALUES (DepID, EmpName, LoginName, CjgzsjDate, PromoteDate, SexID, BirthDay, IdCardNo, Tel, Mobile, Email, OfficeTel,
+        OfficeFax, Address, PositionID, PartyID, WedlockID, NationID, TechnicalLevelID, EduCatID, School, GerTime,
+        GerSpecialty, NativePlace, EmployeeFlag, WorkConfine, WeaveID);
+    SET EmpID = LAST_INSERT_ID();
+END //
+
+-- Confirm is 1 when the employee was there to update, else 0.
+CREATE PROCEDURE UP_MR_Employee_Update(IN EmpID INT, IN DepID INT, IN EmpName VARCHAR(50), IN LoginName VARCHAR(50),
+    IN CjgzsjDate VARCHAR(50), IN PromoteDate VARCHAR(50), IN SexID INT, IN BirthDay VARCHAR(50), IN IdCardNo VARCHAR(50),
+    IN Tel VARCHAR(50), IN Mobile VARCHAR(50), IN Email VARCHAR(50), IN OfficeTel VARCHAR(50), IN OfficeFax VARCHAR(50),
+    IN Address VARCHAR(500), IN PositionID INT, IN PartyID INT, IN WedlockID INT, IN NationID INT,
+    IN TechnicalLevelID INT, IN EduCatID INT, IN School VARCHAR(50), IN GerTime VARCHAR(50), IN GerSpecialty VARCHAR(50),
+    IN NativePlace VARCHAR(50), IN EmployeeFlag CHAR(1), IN WorkConfine VARCHAR(500), OUT Confirm INT, IN WeaveID INT,
+    IN Resume VARCHAR(500))
+BEGIN
+    SET Confirm = (SELECT COUNT(*) FROM MR_Employee e WHERE e.EmpID = EmpID);
+    UPDATE MR_Employee e SET e.DepID = DepID, e.EmpName = EmpName, e.LoginName = LoginName, e.CjgzsjDate = CjgzsjDate,
+        e.PromoteDate = PromoteDate, e.SexID = SexID, e.BirthDay = BirthDay, e.IdCardNo = IdCardNo, e.Tel = Tel,
+        e.Mobile = Mobile, e.Email = Email, e.OfficeTel = OfficeTel, e.OfficeFax = OfficeFax, e.Address = Address,
+        e.PositionID = PositionID, e.PartyID = PartyID, e.WedlockID = WedlockID, e.NationID = NationID,
+        e.TechnicalLevelID = TechnicalLevelID, e.EduCatID = EduCatID, e.School = School, e.GerTime = GerTime,
+        e.GerSpecialty = GerSpecialty, e.NativePlace = NativePlace, e.EmployeeFlag = EmployeeFlag,
+        e.WorkConfine = WorkConfine, e.WeaveID = WeaveID, e.Resume = Resume
+    WHERE e.EmpID = EmpID;
+END //
+
+-- Tel and Fax carry the office numbers.
+CREATE PROCEDURE UP_MR_Employee_UpdateTelAndFax(IN EmpID INT, IN Tel VARCHAR(50), IN Fax VARCHAR(50))
+BEGIN
+    UPDATE MR_Employee e SET e.OfficeTel = Tel, e.OfficeFax = Fax WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_UpdateForOldMan(IN EmpID INT, IN EmpName VARCHAR(50), IN LoginName VARCHAR(50),
+    IN CjgzsjDate VARCHAR(50), IN SexID INT, IN IdCardNo VARCHAR(50), IN PositionID INT, IN PartyID INT,
+    IN WedlockID INT, IN NationID INT, IN TechnicalLevelID INT, IN EduCatID INT, IN School VARCHAR(50),
+    IN GerTime VARCHAR(50), IN GerSpecialty VARCHAR(50), IN NativePlace VARCHAR(50))
+BEGIN
+    UPDATE MR_Employee e SET e.EmpName = EmpName, e.LoginName = LoginName, e.CjgzsjDate = CjgzsjDate, e.SexID = SexID,
+        e.IdCardNo = IdCardNo, e.PositionID = PositionID, e.PartyID = PartyID, e.WedlockID = WedlockID,
+        e.NationID = NationID, e.TechnicalLevelID = TechnicalLevelID, e.EduCatID = EduCatID, e.School = School,
+        e.GerTime = GerTime, e.GerSpecialty = GerSpecialty, e.NativePlace = NativePlace
+    WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_UpdateField(IN EmpID INT, IN Address VARCHAR(500), IN Email VARCHAR(50),
+    IN Mobile VARCHAR(50), IN OfficeFax VARCHAR(50), IN OfficeTel VARCHAR(50), IN Tel VARCHAR(50),
+    IN WorkConfine VARCHAR(500), IN Mobile1 VARCHAR(50))
+BEGIN
+    UPDATE MR_Employee e SET e.Address = Address, e.Email = Email, e.Mobile = Mobile, e.OfficeFax = OfficeFax,
+        e.OfficeTel = OfficeTel, e.Tel = Tel, e.WorkConfine = WorkConfine
+    WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_Delete(IN EmpID INT)
+BEGIN
+    DELETE e FROM MR_Employee e WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetModel(IN EmpID INT)
+BEGIN
+    SELECT e.* FROM MR_Employee e WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetModelByEmpID(IN EmpID INT)
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID, b.BranchName
+    FROM MR_Employee e LEFT JOIN MR_Department d ON d.DepID = e.DepID LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetListByUserID(IN UserID INT)
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID, b.BranchName
+    FROM MR_Employee e LEFT JOIN MR_Department d ON d.DepID = e.DepID LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE e.EmpID = UserID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetDepInfoByUserID(IN UserID INT)
+BEGIN
+    SELECT d.DepID, d.DepName, d.BranchID, b.BranchName
+    FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE e.EmpID = UserID;
+END //
+
+CREATE PROCEDURE UP_Employee_GetList()
+BEGIN
+    SELECT e.*, d.DepName FROM MR_Employee e LEFT JOIN MR_Department d ON d.DepID = e.DepID ORDER BY e.EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetListByDepID1(IN BranchID VARCHAR(50), IN DepID VARCHAR(50))
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID
+    WHERE (IFNULL(BranchID, '') = '' OR FIND_IN_SET(d.BranchID, BranchID)) AND (IFNULL(DepID, '') = '' OR FIND_IN_SET(e.DepID, DepID))
+    ORDER BY e.EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetListByDepID(IN BranchID VARCHAR(1000), IN DepID VARCHAR(1000), IN EmpName VARCHAR(50))
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID
+    WHERE (IFNULL(BranchID, '') = '' OR FIND_IN_SET(d.BranchID, BranchID)) AND (IFNULL(DepID, '') = '' OR FIND_IN_SET(e.DepID, DepID))
+        AND (IFNULL(EmpName, '') = '' OR e.EmpName LIKE CONCAT('%', EmpName, '%'))
+    ORDER BY e.EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Employee_GetListByWeaveID(IN DepID INT, IN WeaveID VARCHAR(50), IN Blur VARCHAR(50))
+BEGIN
+    SELECT e.*, w.WeaveName FROM MR_Employee e LEFT JOIN MR_Weave w ON w.WeaveID = e.WeaveID
+    WHERE (IFNULL(DepID, 0) = 0 OR e.DepID = DepID) AND (IFNULL(WeaveID, '') = '' OR FIND_IN_SET(e.WeaveID, WeaveID))
+        AND (IFNULL(Blur, '') = '' OR e.EmpName LIKE CONCAT('%', Blur, '%'))
+    ORDER BY e.EmpID;
+END //
+
+-- Retired cadres: Sex is a list of SexIDs, Retire of EmployeeFlags.
+CREATE PROCEDURE UP_MR_Employee_GetOldCadreList(IN BranchID INT, IN Blur VARCHAR(50), IN Sex VARCHAR(50), IN Retire VARCHAR(50))
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID
+    WHERE (IFNULL(BranchID, 0) = 0 OR d.BranchID = BranchID) AND (IFNULL(Blur, '') = '' OR e.EmpName LIKE CONCAT('%', Blur, '%'))
+        AND (IFNULL(Sex, '') = '' OR FIND_IN_SET(e.SexID, Sex)) AND (IFNULL(Retire, '') = '' OR FIND_IN_SET(e.EmployeeFlag, Retire))
+    ORDER BY e.EmpID;
+END //
+
+-- WorkStatusID filters on the work status of the employee's jobs.
+CREATE PROCEDURE UP_MR_Employee_GetListByParams(IN BranchID VARCHAR(1000), IN WedlockID VARCHAR(50), IN PartyID VARCHAR(50),
+    IN WeaveID VARCHAR(50), IN PositionID VARCHAR(50), IN WorkStatusID VARCHAR(50), IN Blur VARCHAR(50))
+BEGIN
+    SELECT e.*, d.DepName, d.BranchID FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID
+    WHERE (IFNULL(BranchID, '') = '' OR FIND_IN_SET(d.BranchID, BranchID))
+        AND (IFNULL(WedlockID, '') = '' OR FIND_IN_SET(e.WedlockID, WedlockID))
+        AND (IFNULL(PartyID, '') = '' OR FIND_IN_SET(e.PartyID, PartyID))
+        AND (IFNULL(WeaveID, '') = '' OR FIND_IN_SET(e.WeaveID, WeaveID))
+        AND (IFNULL(PositionID, '') = '' OR FIND_IN_SET(e.PositionID, PositionID))
+        AND (IFNULL(WorkStatusID, '') = '' OR EXISTS (SELECT 1 FROM MR_JobLog j WHERE j.EmpID = e.EmpID AND FIND_IN_SET(j.WorkStatusID, WorkStatusID)))
+        AND (IFNULL(Blur, '') = '' OR e.EmpName LIKE CONCAT('%', Blur, '%'))
+    ORDER BY e.EmpID;
+END //
+
+-- Employees of a branch (by name) whose EmployeeFlag is FlagName, with their only-child records.
+CREATE PROCEDURE UP_MR_Employee_GetListBySingletonFlag(IN BranchName VARCHAR(50), IN FlagName VARCHAR(50), IN WeaveID VARCHAR(50))
+BEGIN
+    SELECT e.*, d.DepName, b.BranchName FROM MR_Employee e JOIN MR_Department d ON d.DepID = e.DepID
+    LEFT JOIN MR_Branch b ON b.BranchID = d.BranchID
+    WHERE (IFNULL(BranchName, '') = '' OR b.BranchName = BranchName) AND (IFNULL(FlagName, '') = '' OR e.EmployeeFlag = FlagName)
+        AND (IFNULL(WeaveID, '') = '' OR FIND_IN_SET(e.WeaveID, WeaveID))
+    ORDER BY e.EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Weave_GetList(IN WeaveID VARCHAR(50))
+BEGIN
+    SELECT w.* FROM MR_Weave w WHERE IFNULL(WeaveID, '') = '' OR FIND_IN_SET(w.WeaveID, WeaveID) ORDER BY w.WeaveID;
+END //
+
+CREATE PROCEDURE UP_MR_Singleton_Update(IN EmpID INT, IN SingletonBirthday VARCHAR(50), IN SingletonRemark VARCHAR(200))
+BEGIN
+    UPDATE MR_Employee e SET e.SingletonBirthday = SingletonBirthday, e.SingletonRemark = SingletonRemark WHERE e.EmpID = EmpID;
+END //
+
+CREATE PROCEDURE UP_MR_Sex_B_ADD(OUT SexID INT, IN SexName CHAR(2), IN SexSortID CHAR(1))
+BEGIN
+    INSERT INTO MR_Sex_B(SexName, SexSortID) VALUES (SexName, SexSortID);
+    SET SexID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Sex_B_Update(IN SexID INT, IN SexName CHAR(2), IN SexSortID CHAR(1))
+BEGIN
+    UPDATE MR_Sex_B t SET t.SexName = SexName, t.SexSortID = SexSortID WHERE t.SexID = SexID;
+END //
+
+CREATE PROCEDURE UP_MR_Sex_B_Delete(IN SexID INT)
+BEGIN
+    DELETE t FROM MR_Sex_B t WHERE t.SexID = SexID;
+END //
+
+CREATE PROCEDURE UP_MR_Sex_B_GetModel(IN SexID INT)
+BEGIN
+    SELECT t.* FROM MR_Sex_B t WHERE t.SexID = SexID;
+END //
+
+CREATE PROCEDURE UP_MR_Sex_B_GetList(IN SexID INT)
+BEGIN
+    SELECT t.* FROM MR_Sex_B t WHERE IFNULL(SexID, 0) = 0 OR t.SexID = SexID ORDER BY t.SexSortID, t.SexID;
+END //
+
+CREATE PROCEDURE UP_MR_Party_B_ADD(OUT PartyID INT, IN PartyName VARCHAR(50), IN PartySortID INT)
+BEGIN
+    INSERT INTO MR_Party_B(PartyName, PartySortID) VALUES (PartyName, PartySortID);
+    SET PartyID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Party_B_Update(IN PartyID INT, IN PartyName VARCHAR(50), IN PartySortID INT)
+BEGIN
+    UPDATE MR_Party_B t SET t.PartyName = PartyName, t.PartySortID = PartySortID WHERE t.PartyID = PartyID;
+END //
+
+CREATE PROCEDURE UP_MR_Party_B_Delete(IN PartyID INT)
+BEGIN
+    DELETE t FROM MR_Party_B t WHERE t.PartyID = PartyID;
+END //
+
+CREATE PROCEDURE UP_MR_Party_B_GetModel(IN PartyID INT)
+BEGIN
+    SELECT t.* FROM MR_Party_B t WHERE t.PartyID = PartyID;
+END //
+
+CREATE PROCEDURE UP_MR_Party_B_GetList(IN PartyID INT)
+BEGIN
+    SELECT t.* FROM MR_Party_B t WHERE IFNULL(PartyID, 0) = 0 OR t.PartyID = PartyID ORDER BY t.PartySortID, t.PartyID;
+END //
+
+CREATE PROCEDURE UP_MR_Position_B_ADD(OUT PositionID INT, IN PositionName VARCHAR(50), IN PositionSortID INT)
+BEGIN
+    INSERT INTO MR_Position_B(PositionName, PositionSortID) VALUES (PositionName, PositionSortID);
+    SET PositionID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Position_B_Update(IN PositionID INT, IN PositionName VARCHAR(50), IN PositionSortID INT)
+BEGIN
+    UPDATE MR_Position_B t SET t.PositionName = PositionName, t.PositionSortID = PositionSortID WHERE t.PositionID = PositionID;
+END //
+
+CREATE PROCEDURE UP_MR_Position_B_Delete(IN PositionID INT)
+BEGIN
+    DELETE t FROM MR_Position_B t WHERE t.PositionID = PositionID;
+END //
+
+CREATE PROCEDURE UP_MR_Position_B_GetModel(IN PositionID INT)
+BEGIN
+    SELECT t.* FROM MR_Position_B t WHERE t.PositionID = PositionID;
+END //
+
+CREATE PROCEDURE UP_MR_Position_B_GetList(IN PositionID INT)
+BEGIN
+    SELECT t.* FROM MR_Position_B t WHERE IFNULL(PositionID, 0) = 0 OR t.PositionID = PositionID ORDER BY t.PositionSortID, t.PositionID;
+END //
+
+CREATE PROCEDURE UP_MR_Wedlock_B_ADD(OUT WedLockID INT, IN WedLockName VARCHAR(50), IN WedLockSortID INT)
+BEGIN
+    INSERT INTO MR_Wedlock_B(WedLockName, WedLockSortID) VALUES (WedLockName, WedLockSortID);
+    SET WedLockID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Wedlock_B_Update(IN WedLockID INT, IN WedLockName VARCHAR(50), IN WedLockSortID INT)
+BEGIN
+    UPDATE MR_Wedlock_B t SET t.WedLockName = WedLockName, t.WedLockSortID = WedLockSortID WHERE t.WedLockID = WedLockID;
+END //
+
+CREATE PROCEDURE UP_MR_Wedlock_B_Delete(IN WedLockID INT)
+BEGIN
+    DELETE t FROM MR_Wedlock_B t WHERE t.WedLockID = WedLockID;
+END //
+
+CREATE PROCEDURE UP_MR_Wedlock_B_GetModel(IN WedLockID INT)
+BEGIN
+    SELECT t.* FROM MR_Wedlock_B t WHERE t.WedLockID = WedLockID;
+END //
+
+CREATE PROCEDURE UP_MR_Wedlock_B_GetList(IN WedlockID INT)
+BEGIN
+    SELECT t.* FROM MR_Wedlock_B t WHERE IFNULL(WedlockID, 0) = 0 OR t.WedLockID = WedlockID ORDER BY t.WedLockSortID, t.WedLockID;
+END //
+
+CREATE PROCEDURE UP_MR_Educat_B_ADD(OUT EduCatID INT, IN EduCatName VARCHAR(50), IN EduCatSortID INT)
+BEGIN
+    INSERT INTO MR_Educat_B(EduCatName, EduCatSortID) VALUES (EduCatName, EduCatSortID);
+    SET EduCatID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Educat_B_Update(IN EduCatID INT, IN EduCatName VARCHAR(50), IN EduCatSortID INT)
+BEGIN
+    UPDATE MR_Educat_B t SET t.EduCatName = EduCatName, t.EduCatSortID = EduCatSortID WHERE t.EduCatID = EduCatID;
+END //
+
+CREATE PROCEDURE UP_MR_Educat_B_Delete(IN EduCatID INT)
+BEGIN
+    DELETE t FROM MR_Educat_B t WHERE t.EduCatID = EduCatID;
+END //
+
+CREATE PROCEDURE UP_MR_Educat_B_GetList(IN EduCatID INT)
+BEGIN
+    SELECT t.* FROM MR_Educat_B t WHERE IFNULL(EduCatID, 0) = 0 OR t.EduCatID = EduCatID ORDER BY t.EduCatSortID, t.EduCatID;
 END //
 
 DELIMITER ;

@@ -1,6 +1,8 @@
 // Stand-in for SQL Server's System.Data.SqlClient.SqlCommand: runs the command on MariaDB through MySqlConnector,
 // with the T-SQL that the code relies on carried over: Convert(int,X), stored procedures with output and
-// ReturnValue parameters, and BACKUP/RESTORE DATABASE (done by Debian's mariadb-dump and mariadb clients).
+// ReturnValue parameters and inputs left to their default (NULL), and BACKUP/RESTORE DATABASE (done by Debian's
+// mariadb-dump and mariadb clients).
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
@@ -130,7 +132,29 @@ namespace System.Data.SqlClient
                 if (p.Direction != ParameterDirection.ReturnValue)
                     inner.Parameters.Add(new MySqlParameter(p.ParameterName, p.Value) { Direction = p.Direction });
             }
+            if (CommandType == CommandType.StoredProcedure)
+                AddLeftOut(inner);
             return inner;
+        }
+
+        /// <summary>An input a caller leaves out takes the SQL Server procedure's default; MariaDB has none, so it goes as NULL.</summary>
+        private static void AddLeftOut(MySqlCommand inner)
+        {
+            List<string> leftOut = new List<string>();
+            using (MySqlCommand names = new MySqlCommand("select PARAMETER_NAME from information_schema.PARAMETERS where SPECIFIC_SCHEMA = database() and SPECIFIC_NAME = @name and PARAMETER_MODE = 'IN'", inner.Connection, inner.Transaction))
+            {
+                names.Parameters.AddWithValue("@name", inner.CommandText);
+                using (MySqlDataReader reader = names.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        if (!inner.Parameters.Contains("@" + reader.GetString(0)))
+                            leftOut.Add(reader.GetString(0));
+                    }
+                }
+            }
+            foreach (string name in leftOut)
+                inner.Parameters.AddWithValue("@" + name, DBNull.Value);
         }
 
         /// <summary>Output values back into the caller's parameters; ReturnValue is 0, as for a procedure with no RETURN.</summary>
