@@ -517,6 +517,51 @@ CREATE TABLE MR_JobLog (
     DepID1 INT
 );
 
+-- An employee's records: diary, education, rewards and punishments, training (jobs are MR_JobLog, above).
+CREATE TABLE MR_Diary (
+    DiaryID INT AUTO_INCREMENT PRIMARY KEY,
+    EmpID INT,
+    DiaryDate VARCHAR(50),
+    DiaryContent VARCHAR(2000),
+    DiaryDelFlag CHAR(1) DEFAULT '0'
+);
+
+CREATE TABLE MR_EduLog (
+    EduLogID INT AUTO_INCREMENT PRIMARY KEY,
+    EduStartDate DATETIME,
+    EduEndDate DATETIME,
+    SchoolName VARCHAR(200),
+    Speciality VARCHAR(100),
+    Remark VARCHAR(200),
+    EmpID INT,
+    EduCatID INT
+);
+
+CREATE TABLE MR_Rewa_Pani (
+    Rewa_PaniID INT AUTO_INCREMENT PRIMARY KEY,
+    Rewa_Pani_Name VARCHAR(200),
+    Rewa_Pani_Date DATETIME,
+    Rewa_Pani_Cause VARCHAR(500),
+    Rewa_Pani_Unit VARCHAR(200),
+    Rewa_Pani_Unchain_Date DATETIME,
+    Rewa_Pani_Unchain_Cause VARCHAR(500),
+    EmpID INT
+);
+
+CREATE TABLE MR_Train (
+    TrainID INT AUTO_INCREMENT PRIMARY KEY,
+    Train_Mode VARCHAR(100),
+    Train_StartDate DATETIME,
+    Train_EndDate DATETIME,
+    Train_Speciality VARCHAR(200),
+    Train_Time VARCHAR(50),
+    Train_Unit VARCHAR(100),
+    Train_Contect VARCHAR(500),
+    Train_Outlay VARCHAR(50),
+    Train_Result VARCHAR(500),
+    EmpID INT
+);
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
@@ -895,6 +940,179 @@ END //
 CREATE PROCEDURE UP_MR_Educat_B_GetList(IN EduCatID INT)
 BEGIN
     SELECT t.* FROM MR_Educat_B t WHERE IFNULL(EduCatID, 0) = 0 OR t.EduCatID = EduCatID ORDER BY t.EduCatSortID, t.EduCatID;
+END //
+
+-- A diary is deleted by its DiaryDelFlag; the lists leave such diaries out.
+CREATE PROCEDURE UP_MR_Diary_ADD(OUT DiaryID INT, IN EmpID INT, IN DiaryDate VARCHAR(50), IN DiaryContent VARCHAR(2000))
+BEGIN
+    INSERT INTO MR_Diary(EmpID, DiaryDate, DiaryContent) VALUES (EmpID, DiaryDate, DiaryContent);
+    SET DiaryID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Diary_Update(IN DiaryID INT, IN EmpID INT, IN DiaryDate VARCHAR(50), IN DiaryContent VARCHAR(2000))
+BEGIN
+    UPDATE MR_Diary t SET t.EmpID = EmpID, t.DiaryDate = DiaryDate, t.DiaryContent = DiaryContent WHERE t.DiaryID = DiaryID;
+END //
+
+CREATE PROCEDURE UP_MR_Diary_Delete(IN DiaryID INT)
+BEGIN
+    UPDATE MR_Diary t SET t.DiaryDelFlag = '1' WHERE t.DiaryID = DiaryID;
+END //
+
+CREATE PROCEDURE UP_MR_Diary_GetModel(IN DiaryID INT)
+BEGIN
+    SELECT t.* FROM MR_Diary t WHERE t.DiaryID = DiaryID;
+END //
+
+CREATE PROCEDURE UP_MR_Diary_GetList()
+BEGIN
+    SELECT t.* FROM MR_Diary t WHERE t.DiaryDelFlag = '0' ORDER BY t.DiaryID DESC;
+END //
+
+CREATE PROCEDURE UP_MR_Diary_GetReaderByEmpIDAndDiaryID(IN EmpID VARCHAR(50), IN DiaryID VARCHAR(50))
+BEGIN
+    SELECT t.* FROM MR_Diary t
+    WHERE t.DiaryDelFlag = '0' AND (IFNULL(EmpID, '') = '' OR FIND_IN_SET(t.EmpID, EmpID))
+        AND (IFNULL(DiaryID, '') = '' OR FIND_IN_SET(t.DiaryID, DiaryID))
+    ORDER BY t.DiaryID DESC;
+END //
+
+CREATE PROCEDURE UP_MR_EduLog_ADD(OUT EduLogID INT, IN EduStartDate DATETIME, IN EduEndDate DATETIME,
+    IN SchoolName VARCHAR(200), IN Speciality VARCHAR(100), IN Remark VARCHAR(200), IN EmpID INT, IN EduCatID INT)
+BEGIN
+    INSERT INTO MR_EduLog(EduStartDate, EduEndDate, SchoolName, Speciality, Remark, EmpID, EduCatID)
+    VALUES (EduStartDate, EduEndDate, SchoolName, Speciality, Remark, EmpID, EduCatID);
+    SET EduLogID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_EduLog_Update(IN EduLogID INT, IN EduStartDate DATETIME, IN EduEndDate DATETIME,
+    IN SchoolName VARCHAR(200), IN Speciality VARCHAR(100), IN Remark VARCHAR(200), IN EmpID INT, IN EduCatID INT)
+BEGIN
+    UPDATE MR_EduLog t SET t.EduStartDate = EduStartDate, t.EduEndDate = EduEndDate, t.SchoolName = SchoolName,
+        t.Speciality = Speciality, t.Remark = Remark, t.EmpID = EmpID, t.EduCatID = EduCatID
+    WHERE t.EduLogID = EduLogID;
+END //
+
+CREATE PROCEDURE UP_MR_EduLog_Delete(IN EduLogID INT)
+BEGIN
+    DELETE t FROM MR_EduLog t WHERE t.EduLogID = EduLogID;
+END //
+
+CREATE PROCEDURE UP_MR_EduLog_GetModel(IN EduLogID INT)
+BEGIN
+    SELECT t.* FROM MR_EduLog t WHERE t.EduLogID = EduLogID;
+END //
+
+CREATE PROCEDURE UP_MR_EduLog_GetList(IN EmpID INT)
+BEGIN
+    SELECT t.*, c.EduCatName FROM MR_EduLog t LEFT JOIN MR_Educat_B c ON c.EduCatID = t.EduCatID
+    WHERE t.EmpID = EmpID ORDER BY t.EduStartDate, t.EduLogID;
+END //
+
+CREATE PROCEDURE UP_MR_JobLog_ADD(OUT JogLogID INT, IN Work_Unit VARCHAR(500), IN EmpID INT, IN WeaveID INT,
+    IN GuardCircs VARCHAR(500), IN PositionID VARCHAR(50), IN DepID VARCHAR(50), IN JobDate DATETIME, IN WorkStatusID INT,
+    IN DepID1 INT)
+BEGIN
+    INSERT INTO MR_JobLog(Work_Unit, EmpID, WeaveID, GuardCircs, PositionID, DepID, JobDate, WorkStatusID, DepID1)
+    VALUES (Work_Unit, EmpID, WeaveID, GuardCircs, PositionID, DepID, JobDate, WorkStatusID, DepID1);
+    SET JogLogID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_JobLog_Update(IN JogLogID INT, IN Work_Unit VARCHAR(500), IN EmpID INT, IN WeaveID INT,
+    IN GuardCircs VARCHAR(500), IN PositionID VARCHAR(50), IN DepID VARCHAR(50), IN JobDate DATETIME, IN WorkStatusID INT,
+    IN DepID1 INT)
+BEGIN
+    UPDATE MR_JobLog t SET t.Work_Unit = Work_Unit, t.EmpID = EmpID, t.WeaveID = WeaveID, t.GuardCircs = GuardCircs,
+        t.PositionID = PositionID, t.DepID = DepID, t.JobDate = JobDate, t.WorkStatusID = WorkStatusID, t.DepID1 = DepID1
+    WHERE t.JogLogID = JogLogID;
+END //
+
+CREATE PROCEDURE UP_MR_JobLog_Delete(IN JogLogID INT)
+BEGIN
+    DELETE t FROM MR_JobLog t WHERE t.JogLogID = JogLogID;
+END //
+
+CREATE PROCEDURE UP_MR_JobLog_GetModel(IN JogLogID INT)
+BEGIN
+    SELECT t.* FROM MR_JobLog t WHERE t.JogLogID = JogLogID;
+END //
+
+CREATE PROCEDURE UP_MR_JobLog_GetList(IN EmpID VARCHAR(50), IN WorkStatusID VARCHAR(50))
+BEGIN
+    SELECT t.* FROM MR_JobLog t
+    WHERE (IFNULL(EmpID, '') = '' OR FIND_IN_SET(t.EmpID, EmpID)) AND (IFNULL(WorkStatusID, '') = '' OR FIND_IN_SET(t.WorkStatusID, WorkStatusID))
+    ORDER BY t.JobDate, t.JogLogID;
+END //
+
+CREATE PROCEDURE UP_MR_Rewa_Pani_ADD(OUT Rewa_PaniID INT, IN Rewa_Pani_Name VARCHAR(200), IN Rewa_Pani_Date DATETIME,
+    IN Rewa_Pani_Cause VARCHAR(500), IN Rewa_Pani_Unit VARCHAR(200), IN Rewa_Pani_Unchain_Date DATETIME,
+    IN Rewa_Pani_Unchain_Cause VARCHAR(500), IN EmpID INT)
+BEGIN
+    INSERT INTO MR_Rewa_Pani(Rewa_Pani_Name, Rewa_Pani_Date, Rewa_Pani_Cause, Rewa_Pani_Unit, Rewa_Pani_Unchain_Date,
+        Rewa_Pani_Unchain_Cause, EmpID)
+    VALUES (Rewa_Pani_Name, Rewa_Pani_Date, Rewa_Pani_Cause, Rewa_Pani_Unit, Rewa_Pani_Unchain_Date, Rewa_Pani_Unchain_Cause, EmpID);
+    SET Rewa_PaniID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Rewa_Pani_Update(IN Rewa_PaniID INT, IN Rewa_Pani_Name VARCHAR(200), IN Rewa_Pani_Date DATETIME,
+    IN Rewa_Pani_Cause VARCHAR(500), IN Rewa_Pani_Unit VARCHAR(200), IN Rewa_Pani_Unchain_Date DATETIME,
+    IN Rewa_Pani_Unchain_Cause VARCHAR(500), IN EmpID INT)
+BEGIN
+    UPDATE MR_Rewa_Pani t SET t.Rewa_Pani_Name = Rewa_Pani_Name, t.Rewa_Pani_Date = Rewa_Pani_Date,
+        t.Rewa_Pani_Cause = Rewa_Pani_Cause, t.Rewa_Pani_Unit = Rewa_Pani_Unit, t.Rewa_Pani_Unchain_Date = Rewa_Pani_Unchain_Date,
+        t.Rewa_Pani_Unchain_Cause = Rewa_Pani_Unchain_Cause, t.EmpID = EmpID
+    WHERE t.Rewa_PaniID = Rewa_PaniID;
+END //
+
+CREATE PROCEDURE UP_MR_Rewa_Pani_Delete(IN Rewa_PaniID INT)
+BEGIN
+    DELETE t FROM MR_Rewa_Pani t WHERE t.Rewa_PaniID = Rewa_PaniID;
+END //
+
+CREATE PROCEDURE UP_MR_Rewa_Pani_GetModel(IN Rewa_PaniID INT)
+BEGIN
+    SELECT t.* FROM MR_Rewa_Pani t WHERE t.Rewa_PaniID = Rewa_PaniID;
+END //
+
+CREATE PROCEDURE UP_MR_Rewa_Pani_GetList(IN EmpID VARCHAR(50))
+BEGIN
+    SELECT t.* FROM MR_Rewa_Pani t WHERE IFNULL(EmpID, '') = '' OR FIND_IN_SET(t.EmpID, EmpID) ORDER BY t.Rewa_Pani_Date, t.Rewa_PaniID;
+END //
+
+CREATE PROCEDURE UP_MR_Train_ADD(OUT TrainID INT, IN Train_Mode VARCHAR(100), IN Train_StartDate DATETIME,
+    IN Train_EndDate DATETIME, IN Train_Speciality VARCHAR(200), IN Train_Time VARCHAR(50), IN Train_Unit VARCHAR(100),
+    IN Train_Contect VARCHAR(500), IN Train_Outlay VARCHAR(50), IN Train_Result VARCHAR(500), IN EmpID INT)
+BEGIN
+    INSERT INTO MR_Train(Train_Mode, Train_StartDate, Train_EndDate, Train_Speciality, Train_Time, Train_Unit, Train_Contect,
+        Train_Outlay, Train_Result, EmpID)
+    VALUES (Train_Mode, Train_StartDate, Train_EndDate, Train_Speciality, Train_Time, Train_Unit, Train_Contect, Train_Outlay,
+        Train_Result, EmpID);
+    SET TrainID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_MR_Train_Update(IN TrainID INT, IN Train_Mode VARCHAR(100), IN Train_StartDate DATETIME,
+    IN Train_EndDate DATETIME, IN Train_Speciality VARCHAR(200), IN Train_Time VARCHAR(50), IN Train_Unit VARCHAR(100),
+    IN Train_Contect VARCHAR(500), IN Train_Outlay VARCHAR(50), IN Train_Result VARCHAR(500), IN EmpID INT)
+BEGIN
+    UPDATE MR_Train t SET t.Train_Mode = Train_Mode, t.Train_StartDate = Train_StartDate, t.Train_EndDate = Train_EndDate,
+        t.Train_Speciality = Train_Speciality, t.Train_Time = Train_Time, t.Train_Unit = Train_Unit,
+        t.Train_Contect = Train_Contect, t.Train_Outlay = Train_Outlay, t.Train_Result = Train_Result, t.EmpID = EmpID
+    WHERE t.TrainID = TrainID;
+END //
+
+CREATE PROCEDURE UP_MR_Train_Delete(IN TrainID INT)
+BEGIN
+    DELETE t FROM MR_Train t WHERE t.TrainID = TrainID;
+END //
+
+CREATE PROCEDURE UP_MR_Train_GetModel(IN TrainID INT)
+BEGIN
+    SELECT t.* FROM MR_Train t WHERE t.TrainID = TrainID;
+END //
+
+CREATE PROCEDURE UP_MR_Train_GetList(IN EmpID VARCHAR(50))
+BEGIN
+    SELECT t.* FROM MR_Train t WHERE IFNULL(EmpID, '') = '' OR FIND_IN_SET(t.EmpID, EmpID) ORDER BY t.Train_StartDate, t.TrainID;
 END //
 
 DELIMITER ;
