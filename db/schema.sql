@@ -562,6 +562,53 @@ CREATE TABLE MR_Train (
     EmpID INT
 );
 
+-- Office system sub-systems and their programs; a role's rights are the programs of its program classes.
+CREATE TABLE Sys_System (
+    SystemID INT AUTO_INCREMENT PRIMARY KEY,
+    SystemName VARCHAR(50),
+    SystemPath VARCHAR(50)
+);
+
+CREATE TABLE Sys_Program (
+    ProgramID INT AUTO_INCREMENT PRIMARY KEY,
+    SystemID INT,
+    ProgramName VARCHAR(50),
+    ProgramPath VARCHAR(500),
+    SortID INT
+);
+
+CREATE TABLE Sys_ProgramClass (
+    ProgramClassID INT AUTO_INCREMENT PRIMARY KEY,
+    ProgramClassName VARCHAR(50),
+    RoleID INT
+);
+
+CREATE TABLE Sys_ProgramClassAndProgram (
+    ProgramClassID INT,
+    ProgramID INT,
+    PRIMARY KEY (ProgramClassID, ProgramID)
+);
+
+-- Messages between users, and users' tasks.
+CREATE TABLE Sms (
+    SmsID INT AUTO_INCREMENT PRIMARY KEY,
+    SendUser INT,
+    SendMan INT,
+    SendContent VARCHAR(200),
+    SendDate DATETIME,
+    ReadFlag INT,
+    Remark VARCHAR(50)
+);
+
+CREATE TABLE Task (
+    TaskID INT AUTO_INCREMENT PRIMARY KEY,
+    UserID INT,
+    TaskName VARCHAR(50),
+    TaskContent VARCHAR(500),
+    TaskDate DATETIME,
+    Remark VARCHAR(50)
+);
+
 DELIMITER //
 
 -- Rows startIndex..endIndex (counted from 1) of "select <sqlSelect> from <sqlTable>"; sqlTable carries its
@@ -1113,6 +1160,242 @@ END //
 CREATE PROCEDURE UP_MR_Train_GetList(IN EmpID VARCHAR(50))
 BEGIN
     SELECT t.* FROM MR_Train t WHERE IFNULL(EmpID, '') = '' OR FIND_IN_SET(t.EmpID, EmpID) ORDER BY t.Train_StartDate, t.TrainID;
+END //
+
+CREATE PROCEDURE UP_Sys_System_ADD(OUT SystemID INT, IN SystemName VARCHAR(50), IN SystemPath VARCHAR(50))
+BEGIN
+    INSERT INTO Sys_System(SystemName, SystemPath) VALUES (SystemName, SystemPath);
+    SET SystemID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_Sys_System_Update(IN SystemID INT, IN SystemName VARCHAR(50), IN SystemPath VARCHAR(50))
+BEGIN
+    UPDATE Sys_System s SET s.SystemName = SystemName, s.SystemPath = SystemPath WHERE s.SystemID = SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_System_Delete(IN SystemID INT)
+BEGIN
+    DELETE s FROM Sys_System s WHERE s.SystemID = SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_System_GetModel(IN SystemID INT)
+BEGIN
+    SELECT s.* FROM Sys_System s WHERE s.SystemID = SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_System_GetList()
+BEGIN
+    SELECT s.* FROM Sys_System s ORDER BY s.SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_System_GetListBySystemID(IN SystemID INT)
+BEGIN
+    SELECT s.* FROM Sys_System s WHERE IFNULL(SystemID, 0) = 0 OR s.SystemID = SystemID ORDER BY s.SystemID;
+END //
+
+-- The roles that may use a program of the sub-system.
+CREATE PROCEDURE UP_Sys_GetSystemRole(IN SystemID INT)
+BEGIN
+    SELECT DISTINCT c.RoleID FROM Sys_ProgramClass c JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramClassID = c.ProgramClassID
+    JOIN Sys_Program p ON p.ProgramID = cp.ProgramID WHERE p.SystemID = SystemID ORDER BY c.RoleID;
+END //
+
+-- The sub-systems in which the role may use a program.
+CREATE PROCEDURE UP_Sys_System_GetListByRoleID(IN RoleID INT)
+BEGIN
+    SELECT s.* FROM Sys_System s WHERE s.SystemID IN (SELECT p.SystemID FROM Sys_Program p
+        JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramID = p.ProgramID JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID
+        WHERE c.RoleID = RoleID)
+    ORDER BY s.SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_ProgramClass_GetListByRoleID(IN RoleID INT)
+BEGIN
+    SELECT c.* FROM Sys_ProgramClass c WHERE c.RoleID = RoleID ORDER BY c.ProgramClassID;
+END //
+
+CREATE PROCEDURE UP_Sys_GetProgramClassByID(IN ProgramClassID INT)
+BEGIN
+    SELECT c.* FROM Sys_ProgramClass c WHERE c.ProgramClassID = ProgramClassID;
+END //
+
+CREATE PROCEDURE UP_Sys_InsertProgramClass(IN ProgramClassName VARCHAR(50), IN RoleID INT)
+BEGIN
+    INSERT INTO Sys_ProgramClass(ProgramClassName, RoleID) VALUES (ProgramClassName, RoleID);
+END //
+
+CREATE PROCEDURE UP_Sys_UpdateProgramClass(IN ProgramClassName VARCHAR(50), IN ProgramClassID INT)
+BEGIN
+    UPDATE Sys_ProgramClass c SET c.ProgramClassName = ProgramClassName WHERE c.ProgramClassID = ProgramClassID;
+END //
+
+CREATE PROCEDURE UP_Sys_DeleteProgramClass(IN ProgramClassID INT)
+BEGIN
+    DELETE c FROM Sys_ProgramClass c WHERE c.ProgramClassID = ProgramClassID;
+END //
+
+CREATE PROCEDURE UP_Sys_InsertProgramClassAndProgram(IN ProgramClassID INT, IN ProgramID INT)
+BEGIN
+    INSERT INTO Sys_ProgramClassAndProgram(ProgramClassID, ProgramID) VALUES (ProgramClassID, ProgramID);
+END //
+
+CREATE PROCEDURE UP_Sys_DeleteProgramClassAndProgram(IN ProgramClassID INT)
+BEGIN
+    DELETE cp FROM Sys_ProgramClassAndProgram cp WHERE cp.ProgramClassID = ProgramClassID;
+END //
+
+-- A new program sorts last.
+CREATE PROCEDURE UP_Sys_Program_ADD(OUT ProgramID INT, IN SystemID INT, IN ProgramName VARCHAR(50), IN ProgramPath VARCHAR(500))
+BEGIN
+    INSERT INTO Sys_Program(SystemID, ProgramName, ProgramPath) VALUES (SystemID, ProgramName, ProgramPath);
+    SET ProgramID = LAST_INSERT_ID();
+    UPDATE Sys_Program p SET p.SortID = ProgramID WHERE p.ProgramID = ProgramID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_Update(IN ProgramID INT, IN SystemID INT, IN ProgramName VARCHAR(50), IN ProgramPath VARCHAR(500))
+BEGIN
+    UPDATE Sys_Program p SET p.SystemID = SystemID, p.ProgramName = ProgramName, p.ProgramPath = ProgramPath
+    WHERE p.ProgramID = ProgramID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_Delete(IN ProgramID INT, IN SystemID INT)
+BEGIN
+    DELETE p FROM Sys_Program p WHERE p.ProgramID = ProgramID AND p.SystemID = SystemID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_GetModel(IN ProgramID INT)
+BEGIN
+    SELECT p.* FROM Sys_Program p WHERE p.ProgramID = ProgramID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_GetList()
+BEGIN
+    SELECT p.*, s.SystemName FROM Sys_Program p LEFT JOIN Sys_System s ON s.SystemID = p.SystemID ORDER BY p.SystemID, p.SortID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_GetListBySystemID(IN SystemID INT)
+BEGIN
+    SELECT p.* FROM Sys_Program p WHERE p.SystemID = SystemID ORDER BY p.SortID;
+END //
+
+-- The frame's menu: the programs that the role may use, by sub-system.
+CREATE PROCEDURE UP_Sys_Program_GetListForFrameLeft(IN RoleID INT)
+BEGIN
+    SELECT p.*, s.SystemName, s.SystemPath FROM Sys_Program p JOIN Sys_System s ON s.SystemID = p.SystemID
+    WHERE p.ProgramID IN (SELECT cp.ProgramID FROM Sys_ProgramClassAndProgram cp
+        JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID WHERE c.RoleID = RoleID)
+    ORDER BY s.SystemID, p.SortID;
+END //
+
+CREATE PROCEDURE UP_Sys_Program_GetListByProgramClassID(IN programClassID INT)
+BEGIN
+    SELECT p.* FROM Sys_Program p JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramID = p.ProgramID
+    WHERE cp.ProgramClassID = programClassID ORDER BY p.SystemID, p.SortID;
+END //
+
+-- The programs of the class; with a RoleID, only when the class is that role's.
+CREATE PROCEDURE UP_Sys_GetExistProgramByClassID(IN ProgramClassID INT, IN RoleID INT)
+BEGIN
+    SELECT p.*, c.ProgramClassName FROM Sys_Program p JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramID = p.ProgramID
+    JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID
+    WHERE cp.ProgramClassID = ProgramClassID AND (RoleID IS NULL OR c.RoleID = RoleID)
+    ORDER BY p.SystemID, p.SortID;
+END //
+
+-- The two programs trade places in the order.
+CREATE PROCEDURE UP_Sys_Program_SwapSort(IN UpID INT, IN DownID INT)
+BEGIN
+    SET @upSort = (SELECT p.SortID FROM Sys_Program p WHERE p.ProgramID = UpID);
+    SET @downSort = (SELECT p.SortID FROM Sys_Program p WHERE p.ProgramID = DownID);
+    UPDATE Sys_Program p SET p.SortID = IF(p.ProgramID = UpID, @downSort, @upSort) WHERE p.ProgramID IN (UpID, DownID);
+END //
+
+-- R is 1 when the role may use the program, else 0.
+CREATE PROCEDURE UP_Sys_Test1(IN RoleID INT, IN ProgramID INT, OUT R INT)
+BEGIN
+    SET R = EXISTS (SELECT 1 FROM Sys_ProgramClassAndProgram cp JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID
+        WHERE c.RoleID = RoleID AND cp.ProgramID = ProgramID);
+END //
+
+-- The programs that any of the roles (a list) may use.
+CREATE PROCEDURE UP_Sys_Test2(IN RoleID VARCHAR(1000))
+BEGIN
+    SELECT DISTINCT p.* FROM Sys_Program p JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramID = p.ProgramID
+    JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID WHERE FIND_IN_SET(c.RoleID, RoleID)
+    ORDER BY p.SystemID, p.SortID;
+END //
+
+CREATE PROCEDURE UP_Sys_GetProgramList7System7ProgramClass()
+BEGIN
+    SELECT p.*, s.SystemName, c.ProgramClassID, c.ProgramClassName, c.RoleID
+    FROM Sys_Program p LEFT JOIN Sys_System s ON s.SystemID = p.SystemID
+    LEFT JOIN Sys_ProgramClassAndProgram cp ON cp.ProgramID = p.ProgramID LEFT JOIN Sys_ProgramClass c ON c.ProgramClassID = cp.ProgramClassID
+    ORDER BY p.SystemID, p.SortID;
+END //
+
+-- A user's messages are those whose SendUser is the user.
+CREATE PROCEDURE UP_Sms_ADD(OUT SmsID INT, IN SendUser INT, IN SendMan INT, IN SendContent VARCHAR(200), IN SendDate DATETIME,
+    IN ReadFlag INT, IN Remark VARCHAR(50))
+BEGIN
+    INSERT INTO Sms(SendUser, SendMan, SendContent, SendDate, ReadFlag, Remark) VALUES (SendUser, SendMan, SendContent, SendDate, ReadFlag, Remark);
+    SET SmsID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_Sms_Update(IN SmsID INT, IN ReadFlag INT)
+BEGIN
+    UPDATE Sms m SET m.ReadFlag = ReadFlag WHERE m.SmsID = SmsID;
+END //
+
+CREATE PROCEDURE UP_Sms_Delete(IN SmsID INT)
+BEGIN
+    DELETE m FROM Sms m WHERE m.SmsID = SmsID;
+END //
+
+CREATE PROCEDURE UP_Sms_GetList(IN SendUserID INT)
+BEGIN
+    SELECT m.* FROM Sms m WHERE m.SendUser = SendUserID ORDER BY m.SendDate DESC, m.SmsID DESC;
+END //
+
+-- The user's unread messages.
+CREATE PROCEDURE UP_Sms_GetListReadFlag(IN SendUserID INT)
+BEGIN
+    SELECT m.* FROM Sms m WHERE m.SendUser = SendUserID AND IFNULL(m.ReadFlag, 0) = 0 ORDER BY m.SendDate DESC, m.SmsID DESC;
+END //
+
+CREATE PROCEDURE UP_Task_ADD(OUT TaskID INT, IN UserID INT, IN TaskName VARCHAR(50), IN TaskContent VARCHAR(500),
+    IN TaskDate DATETIME, IN Remark VARCHAR(50))
+BEGIN
+    INSERT INTO Task(UserID, TaskName, TaskContent, TaskDate, Remark) VALUES (UserID, TaskName, TaskContent, TaskDate, Remark);
+    SET TaskID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE UP_Task_Update(IN TaskID INT, IN UserID INT, IN TaskName VARCHAR(50), IN TaskContent VARCHAR(500),
+    IN TaskDate DATETIME, IN Remark VARCHAR(50))
+BEGIN
+    UPDATE Task t SET t.UserID = UserID, t.TaskName = TaskName, t.TaskContent = TaskContent, t.TaskDate = TaskDate,
+        t.Remark = Remark
+    WHERE t.TaskID = TaskID;
+END //
+
+CREATE PROCEDURE UP_Task_Delete(IN TaskID INT)
+BEGIN
+    DELETE t FROM Task t WHERE t.TaskID = TaskID;
+END //
+
+CREATE PROCEDURE UP_Task_GetModel(IN TaskID INT)
+BEGIN
+    SELECT t.* FROM Task t WHERE t.TaskID = TaskID;
+END //
+
+CREATE PROCEDURE UP_Task_GetList(IN UserID INT)
+BEGIN
+    SELECT t.* FROM Task t WHERE t.UserID = UserID ORDER BY t.TaskDate, t.TaskID;
+END //
+
+-- The user's tasks of the day that TaskDate names.
+CREATE PROCEDURE UP_Task_GetListToday(IN UserID INT, IN TaskDate VARCHAR(50))
+BEGIN
+    SELECT t.* FROM Task t WHERE t.UserID = UserID AND DATE(t.TaskDate) = DATE(TaskDate) ORDER BY t.TaskDate, t.TaskID;
 END //
 
 DELIMITER ;

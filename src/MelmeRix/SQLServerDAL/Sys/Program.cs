@@ -174,9 +174,9 @@ namespace MelmeRix.SQLServerDAL.Sys
 			// @R is read only after the call, so it has to stay marked as output or the cast below
 			// meets a null Value.
 			param[2].Direction=ParameterDirection.Output;
-			// The reader is never closed, and output parameter values are normally set only once
-			// the reader is closed, so @R may not be filled in yet.
-			DbHelperSQL.RunProcedure("UP_Sys_Test1",param);
+			// Output parameter values are set only once the reader is closed, so it is closed
+			// before @R is read.
+			DbHelperSQL.RunProcedure("UP_Sys_Test1",param).Close();
 			return (int)param[2].Value;
 		}
 		
