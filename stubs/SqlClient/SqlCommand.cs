@@ -2,6 +2,7 @@
 // with the T-SQL that the code relies on carried over: Convert(int,X), stored procedures with output and
 // ReturnValue parameters and inputs left to their default (NULL), and BACKUP/RESTORE DATABASE (done by Debian's
 // mariadb-dump and mariadb clients).
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Diagnostics;
@@ -137,24 +138,33 @@ namespace System.Data.SqlClient
             return inner;
         }
 
+        /// <summary>A procedure's inputs by name, read once a procedure from information_schema.</summary>
+        private static readonly ConcurrentDictionary<string, string[]> Inputs = new ConcurrentDictionary<string, string[]>();
+
         /// <summary>An input a caller leaves out takes the SQL Server procedure's default; MariaDB has none, so it goes as NULL.</summary>
         private static void AddLeftOut(MySqlCommand inner)
         {
-            List<string> leftOut = new List<string>();
+            string[] inputs = Inputs.GetOrAdd(inner.Connection.Database + "." + inner.CommandText, key => ReadInputs(inner));
+            foreach (string name in inputs)
+            {
+                if (!inner.Parameters.Contains("@" + name))
+                    inner.Parameters.AddWithValue("@" + name, DBNull.Value);
+            }
+        }
+
+        private static string[] ReadInputs(MySqlCommand inner)
+        {
+            List<string> inputs = new List<string>();
             using (MySqlCommand names = new MySqlCommand("select PARAMETER_NAME from information_schema.PARAMETERS where SPECIFIC_SCHEMA = database() and SPECIFIC_NAME = @name and PARAMETER_MODE = 'IN'", inner.Connection, inner.Transaction))
             {
                 names.Parameters.AddWithValue("@name", inner.CommandText);
                 using (MySqlDataReader reader = names.ExecuteReader())
                 {
                     while (reader.Read())
-                    {
-                        if (!inner.Parameters.Contains("@" + reader.GetString(0)))
-                            leftOut.Add(reader.GetString(0));
-                    }
+                        inputs.Add(reader.GetString(0));
                 }
             }
-            foreach (string name in leftOut)
-                inner.Parameters.AddWithValue("@" + name, DBNull.Value);
+            return inputs.ToArray();
         }
 
         /// <summary>Output values back into the caller's parameters; ReturnValue is 0, as for a procedure with no RETURN.</summary>
