@@ -1,7 +1,7 @@
 // Stand-in for SQL Server's System.Data.SqlClient.SqlCommand: runs the command on MariaDB through MySqlConnector,
 // with the T-SQL that the code relies on carried over: Convert(int,X), stored procedures with output and
-// ReturnValue parameters and inputs left to their default (NULL), and BACKUP/RESTORE DATABASE (done by Debian's
-// mariadb-dump and mariadb clients).
+// ReturnValue parameters and inputs left to their default (NULL), a string input cut to its parameter's Size
+// (0: no limit), and BACKUP/RESTORE DATABASE (done by Debian's mariadb-dump and mariadb clients).
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -120,7 +120,7 @@ namespace System.Data.SqlClient
             return new SqlDataReader(reader, () => CopyBack(inner));
         }
 
-        /// <summary>The MariaDB command: T-SQL's Convert(int,X) as CAST(X AS INT), the parameters but ReturnValue.</summary>
+        /// <summary>The MariaDB command: T-SQL's Convert(int,X) as CAST(X AS INT), the parameters but ReturnValue, string inputs cut to Size.</summary>
         private MySqlCommand Build(string text)
         {
             if (CommandType == CommandType.Text)
@@ -130,8 +130,9 @@ namespace System.Data.SqlClient
             inner.CommandTimeout = CommandTimeout;
             foreach (SqlParameter p in parameters.Items)
             {
+                object value = p.Direction == ParameterDirection.Input && p.Size > 0 && p.Value is string whole && whole.Length > p.Size ? whole.Substring(0, p.Size) : p.Value;
                 if (p.Direction != ParameterDirection.ReturnValue)
-                    inner.Parameters.Add(new MySqlParameter(p.ParameterName, p.Value) { Direction = p.Direction });
+                    inner.Parameters.Add(new MySqlParameter(p.ParameterName, value) { Direction = p.Direction });
             }
             if (CommandType == CommandType.StoredProcedure)
                 AddLeftOut(inner);

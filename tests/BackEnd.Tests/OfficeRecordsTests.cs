@@ -37,6 +37,15 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void DiaryContentIsCutToItsParameterSize()
+        {
+            var diaries = new Diary();
+            string content = new string('d', 2000) + new string('x', 100);
+            int id = diaries.Add(new MelmeRix.Model.MR.Diary { EmpID = NewEmployee(), DiaryDate = "2026-12-13", DiaryContent = content });
+            Assert.Equal(content.Substring(0, 2000), diaries.GetModel(id).DiaryContent);
+        }
+
+        [Fact]
         public void EducationAndJobsOfAnEmployee()
         {
             int emp = NewEmployee();
