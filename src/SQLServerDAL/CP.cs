@@ -12,7 +12,7 @@ namespace SQLServerDAL
 	public class CP
 	{
         #region 获表字段信息
-        public string SelectFile = "CPName,CPCode,CPLogo,Introduction,BusinessContacts,BusinessContactPhone,BusinessContactEmail,TechnicalContact,TechnicalContactPhone,TechnicalContactEmail,CommunicationAddress,CompanyPhone,ICP,CPTypeName";
+        public string SelectFile = "CPName,CPCode,CPLogo,Introduction,BusinessContacts,BusinessContactPhone,BusinessContactEmail,TechnicalContact,TechnicalContactPhone,TechnicalContactEmail,CommunicationAddress,CompanyPhone,ICP,CPTypeID,CPTypeName";
         public string SelectTable = "V_CP_CPType";
         #endregion
 

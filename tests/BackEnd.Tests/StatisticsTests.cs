@@ -23,6 +23,8 @@ namespace BackEnd.Tests
             Assert.Equal(new object[] { name, "c2", type, "b@localhost", "icp" }, new object[] { read.CPName, read.CPCode, read.CPTypeID, read.BusinessContactEmail, read.ICP });
             DataRow row = partners.GetDataSetList(1, 5, " and CPID=" + cp).Tables[0].Rows[0];
             Assert.Equal(new object[] { cp, name }, new[] { row["CPID"], row["CPTypeName"] });
+            Model.CP listed = partners.GetModel(partners.GetList("CPID=" + cp), 0);
+            Assert.Equal(new object[] { name, type }, new object[] { listed.CPName, listed.CPTypeID });
             Assert.Equal(name, types.GetModel(type).CPTypeName);
 
             partners.Delete(cp);
