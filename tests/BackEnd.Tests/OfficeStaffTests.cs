@@ -125,6 +125,8 @@ namespace BackEnd.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(name + " b", reader["EmpName"]);
             }
+            for (int i = 0; i < 100; i++)
+                employees.GetDepInfoByUserID(first);
             Assert.Equal(new[] { dep.ToString(), name, branch.ToString(), name }, employees.GetDepInfoByUserID(first));
             Assert.Equal(new string[4], employees.GetDepInfoByUserID(-1));
             Assert.NotEmpty(employees.GetList().Tables[0].Select("EmpID=" + second));

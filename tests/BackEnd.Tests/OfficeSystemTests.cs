@@ -28,7 +28,9 @@ namespace BackEnd.Tests
             MelmeRix.Model.Sys.Program read = programs.GetModel(first);
             Assert.Equal(new object[] { system, "first!", "/a" }, new object[] { read.SystemID, read.ProgramName, read.ProgramPath });
 
-            programs.SwapSort(first, second);
+            // More swaps than the pool holds connections: each must give its connection back.
+            for (int i = 0; i < 101; i++)
+                programs.SwapSort(first, second);
             DataRowCollection rows = programs.GetList(system).Tables[0].Rows;
             Assert.Equal(new object[] { second, first }, new[] { rows[0]["ProgramID"], rows[1]["ProgramID"] });
             Assert.NotEmpty(programs.GetList().Tables[0].Select("ProgramID=" + first));

@@ -526,6 +526,7 @@ namespace MelmeRix.SQLServerDAL.MR
                     Result[3] = reader["BranchName"].ToString();
                 }
             }
+            reader.Close();
             return Result;
         }
 

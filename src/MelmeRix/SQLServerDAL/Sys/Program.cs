@@ -156,9 +156,8 @@ namespace MelmeRix.SQLServerDAL.Sys
 					new SqlParameter("@DownID", SqlDbType.Int,4)};
 			param[0].Value  =  UpID;
 			param[1].Value  =  DownID;
-			// The returned reader is dropped without being closed, so any connection it holds is
-			// not released here.
-			DbHelperSQL.RunProcedure("UP_Sys_Program_SwapSort",param);
+			// The returned reader holds its connection, so it is closed here to release it.
+			DbHelperSQL.RunProcedure("UP_Sys_Program_SwapSort",param).Close();
 		}
 
 		//UP_Sys_Test1
