@@ -180,7 +180,6 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update Menu_Permissions Set ");
-            strSql.Append("Menu_PermissionsID=@Menu_PermissionsID,");
             strSql.Append("MenuID=@MenuID,");
             strSql.Append("PermissionsID=@PermissionsID ");
             strSql.Append(" where Menu_PermissionsID=@Menu_PermissionsID ");
@@ -198,7 +197,6 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update Menu_Permissions Set ");
-            strSql.Append("Menu_PermissionsID=@Menu_PermissionsID,");
             strSql.Append("MenuID=@MenuID,");
             strSql.Append("PermissionsID=@PermissionsID ");
             strSql.Append(" where Menu_PermissionsID=@Menu_PermissionsID ");

@@ -385,7 +385,6 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Permissions Set ");
-			strSql.Append("PermissionsID=@PermissionsID,");
 			strSql.Append("ParentID=@ParentID,");
 			strSql.Append("pPath=@pPath,");
 			strSql.Append("pLevel=@pLevel,");
@@ -418,7 +417,6 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Permissions Set ");
-			strSql.Append("PermissionsID=@PermissionsID,");
 			strSql.Append("ParentID=@ParentID,");
 			strSql.Append("pPath=@pPath,");
 			strSql.Append("pLevel=@pLevel,");

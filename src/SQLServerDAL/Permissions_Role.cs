@@ -192,7 +192,6 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Permissions_Role Set ");
-			strSql.Append("Permissions_RoleID=@Permissions_RoleID,");
 			strSql.Append("PermissionsID=@PermissionsID,");
 			strSql.Append("RoleID=@RoleID ");
 			strSql.Append(" where Permissions_RoleID=@Permissions_RoleID ");
@@ -213,7 +212,6 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Permissions_Role Set ");
-			strSql.Append("Permissions_RoleID=@Permissions_RoleID,");
 			strSql.Append("PermissionsID=@PermissionsID,");
 			strSql.Append("RoleID=@RoleID ");
 			strSql.Append(" where Permissions_RoleID=@Permissions_RoleID ");
