@@ -47,9 +47,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from AppLog");
-            strSql.Append(" where AppLogContent=@AppLogContent ");
+            strSql.Append(" where convert(nvarchar(max),AppLogContent)=@AppLogContent ");
             SqlParameter[] parameters = {
-					new SqlParameter("@AppLogContent", SqlDbType.NText)			};
+					new SqlParameter("@AppLogContent", SqlDbType.NVarChar)			};
             parameters[0].Value = AppLogContent;
 
             return DbHelperSQL.Exists(strSql.ToString(), parameters);

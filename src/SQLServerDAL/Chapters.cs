@@ -89,9 +89,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("select count(1) from Chapters");
-            strSql.Append(" where ChaptersContent=@ChaptersContent ");
+            strSql.Append(" where convert(nvarchar(max),ChaptersContent)=@ChaptersContent ");
             SqlParameter[] parameters = {
-					new SqlParameter("@ChaptersContent", SqlDbType.NText)			};
+					new SqlParameter("@ChaptersContent", SqlDbType.NVarChar)			};
             parameters[0].Value = ChaptersContent;
             return DbHelperSQL.Exists(strSql.ToString(),parameters);
         }

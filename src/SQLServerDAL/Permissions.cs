@@ -49,9 +49,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from Permissions");
-			strSql.Append(" where pPath=@pPath ");
+			strSql.Append(" where convert(nvarchar(max),pPath)=@pPath ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@pPath", SqlDbType.NText)
+					new SqlParameter("@pPath", SqlDbType.NVarChar)
 			};
 			parameters[0].Value = pPath;
 

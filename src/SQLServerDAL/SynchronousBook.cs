@@ -276,9 +276,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from SynchronousBook");
-			strSql.Append(" where BookText=@BookText ");
+			strSql.Append(" where convert(nvarchar(max),BookText)=@BookText ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@BookText", SqlDbType.NText)			};
+					new SqlParameter("@BookText", SqlDbType.NVarChar)			};
 			parameters[0].Value = BookText;
 
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);

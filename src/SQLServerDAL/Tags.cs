@@ -114,9 +114,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from Tags");
-			strSql.Append(" where TagsCode=@TagsCode ");
+			strSql.Append(" where convert(nvarchar(max),TagsCode)=@TagsCode ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@TagsCode", SqlDbType.NText)			};
+					new SqlParameter("@TagsCode", SqlDbType.NVarChar)			};
 			parameters[0].Value = TagsCode;
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);
         }

@@ -73,9 +73,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from TagsType");
-			strSql.Append(" where pPath=@pPath ");
+			strSql.Append(" where convert(nvarchar(max),pPath)=@pPath ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@pPath", SqlDbType.NText)			};
+					new SqlParameter("@pPath", SqlDbType.NVarChar)			};
 			parameters[0].Value = pPath;
 
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);

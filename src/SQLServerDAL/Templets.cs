@@ -125,9 +125,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from Templets");
-			strSql.Append(" where TempletsContent=@TempletsContent ");
+			strSql.Append(" where convert(nvarchar(max),TempletsContent)=@TempletsContent ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@TempletsContent", SqlDbType.NText)			};
+					new SqlParameter("@TempletsContent", SqlDbType.NVarChar)			};
 			parameters[0].Value = TempletsContent;
 
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);

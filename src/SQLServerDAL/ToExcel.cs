@@ -110,9 +110,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from ToExcel");
-			strSql.Append(" where strCondition=@strCondition ");
+			strSql.Append(" where convert(nvarchar(max),strCondition)=@strCondition ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@strCondition", SqlDbType.NText)			};
+					new SqlParameter("@strCondition", SqlDbType.NVarChar)			};
 			parameters[0].Value = strCondition;
 
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);
@@ -124,9 +124,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from ToExcel");
-			strSql.Append(" where ArrListText=@ArrListText ");
+			strSql.Append(" where convert(nvarchar(max),ArrListText)=@ArrListText ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@ArrListText", SqlDbType.NText)			};
+					new SqlParameter("@ArrListText", SqlDbType.NVarChar)			};
 			parameters[0].Value = ArrListText;
 
 			return DbHelperSQL.Exists(strSql.ToString(),parameters);

@@ -96,9 +96,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from Advertising");
-			strSql.Append(" where AdvertisingContent=@AdvertisingContent ");
+			strSql.Append(" where convert(nvarchar(max),AdvertisingContent)=@AdvertisingContent ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@AdvertisingContent", SqlDbType.NText)			};
+					new SqlParameter("@AdvertisingContent", SqlDbType.NVarChar)			};
 			parameters[0].Value = AdvertisingContent;
 
 			return (DbHelperSQL.Exists(strSql.ToString(),parameters));

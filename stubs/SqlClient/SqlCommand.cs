@@ -1,7 +1,7 @@
 // Stand-in for SQL Server's System.Data.SqlClient.SqlCommand: runs the command on MariaDB through MySqlConnector,
-// with the T-SQL that the code relies on carried over: Convert(int,X), stored procedures with output and
-// ReturnValue parameters and inputs left to their default (NULL), a string input cut to its parameter's Size
-// (0: no limit), and BACKUP/RESTORE DATABASE (done by Debian's mariadb-dump and mariadb clients).
+// with the T-SQL that the code relies on carried over: Convert(int,X) and Convert(nvarchar(max),X), stored
+// procedures with output and ReturnValue parameters and inputs left to their default (NULL), a string input cut to
+// its parameter's Size (0: no limit), and BACKUP/RESTORE DATABASE (done by Debian's mariadb-dump and mariadb clients).
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -15,6 +15,7 @@ namespace System.Data.SqlClient
     public sealed class SqlCommand : DbCommand
     {
         private static readonly Regex ConvertInt = new Regex(@"\bconvert\s*\(\s*int\s*,\s*([^()]+?)\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex ConvertText = new Regex(@"\bconvert\s*\(\s*nvarchar\s*\(\s*max\s*\)\s*,\s*([^()]+?)\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex Archive = new Regex(@"\b(backup|restore)\s+database\s+(\S+)\s+(?:to|from)\s+disk\s*=\s*([^;\s]+)\s*;?", RegexOptions.IgnoreCase);
 
         private SqlConnection connection;
@@ -120,11 +121,11 @@ namespace System.Data.SqlClient
             return new SqlDataReader(reader, () => CopyBack(inner));
         }
 
-        /// <summary>The MariaDB command: T-SQL's Convert(int,X) as CAST(X AS INT), the parameters but ReturnValue, string inputs cut to Size.</summary>
+        /// <summary>The MariaDB command: T-SQL's Convert(int,X) as CAST(X AS INT) and Convert(nvarchar(max),X) as CAST(X AS CHAR), the parameters but ReturnValue, string inputs cut to Size.</summary>
         private MySqlCommand Build(string text)
         {
             if (CommandType == CommandType.Text)
-                text = ConvertInt.Replace(text, "CAST($1 AS INT)");
+                text = ConvertText.Replace(ConvertInt.Replace(text, "CAST($1 AS INT)"), "CAST($1 AS CHAR)");
             MySqlCommand inner = new MySqlCommand(text, connection == null ? null : connection.Inner, transaction == null ? null : transaction.Inner);
             inner.CommandType = CommandType;
             inner.CommandTimeout = CommandTimeout;

@@ -28,6 +28,7 @@ namespace BackEnd.Tests
             Assert.Equal(name, row["ParentName"]);
             Assert.Equal(2, permissions.GetCount(" and PermissionsName like '" + name + "%'"));
             Assert.True(permissions.ExistsChildNodesNum(1));
+            Assert.True(permissions.ExistspPath("0," + parent));
 
             permissions.Delete(child);
             permissions.Delete(parent);
