@@ -70,6 +70,8 @@ namespace SQLServerDAL
             SqlDataReader ReaderObject;
             try
             {
+                if (SqlConnObject.State != ConnectionState.Open)
+                    SqlConnObject.Open();
                 SqlCommand Cmd = new SqlCommand(StrSQL, SqlConnObject);
                 ReaderObject = Cmd.ExecuteReader();
             }
@@ -85,6 +87,8 @@ namespace SQLServerDAL
             int InfoItems = -1;
             try
             {
+                if (SqlConnObject.State != ConnectionState.Open)
+                    SqlConnObject.Open();
                 SqlCommand Cmd = new SqlCommand(StrSQL, SqlConnObject);
                 SqlDataReader ReaderObject = Cmd.ExecuteReader();
                 if (ReaderObject.Read())
@@ -117,6 +121,8 @@ namespace SQLServerDAL
         {
             int i = -1;
             SqlCommand comm = new SqlCommand(StrSQL, SqlConnObject);
+            if (SqlConnObject.State != ConnectionState.Open)
+                SqlConnObject.Open();
             //启动事物 
             SqlTransaction strans = SqlConnObject.BeginTransaction();
             comm.Transaction = strans;
@@ -146,6 +152,8 @@ namespace SQLServerDAL
             int rtr;
             try
             {
+                if (SqlConnObject.State != ConnectionState.Open)
+                    SqlConnObject.Open();
                 SqlCommand Cmd = new SqlCommand(StrSQL, SqlConnObject);
                 Cmd.CommandType = CommandType.Text;
                 Cmd.ExecuteNonQuery();
@@ -232,10 +240,9 @@ namespace SQLServerDAL
                 SqlCommandBuilder MyBuilder = new SqlCommandBuilder(MyAdp);
                 DataSet tableDataSet = new DataSet();
                 MyAdp.Fill(tableDataSet, tableName);
-                DataRow myrow = tableDataSet.Tables[tableName].Rows[0];
-            
                 if ((tableDataSet.Tables[tableName].Rows.Count == 1))
                 {
+                    DataRow myrow = tableDataSet.Tables[tableName].Rows[0];
                     for (int i = 0; (i <= FieldValue.GetUpperBound(0)); i++)
                     {
                         myrow[fieldname[i]] = FieldValue[i];//数据类型为nvarchar//

@@ -38,10 +38,11 @@ namespace BackEnd.Tests
         public void ExecutesReadsAndCounts()
         {
             string name = NewName();
-            Assert.Equal(1, new SQLServerDAL.DBClass().ExecNonQuery("insert into Author(AuthorName) values ('" + name + "')"));
-            Assert.Equal(1, new SQLServerDAL.DBClass().ExecNonQueryTran("update Author set AuthorIntroduction='tran' where AuthorName='" + name + "'"));
-
             SQLServerDAL.DBClass db = new SQLServerDAL.DBClass();
+            // Each call closes the connection, and the next one on the same object opens it again.
+            Assert.Equal(1, db.ExecNonQuery("insert into Author(AuthorName) values ('" + name + "')"));
+            Assert.Equal(1, db.SingleSql("select count(1) from Author where AuthorName='" + name + "'"));
+            Assert.Equal(1, db.ExecNonQueryTran("update Author set AuthorIntroduction='tran' where AuthorName='" + name + "'"));
             using (SqlDataReader reader = db.aReaderSql("select AuthorIntroduction from Author where AuthorName='" + name + "'"))
             {
                 Assert.True(reader.Read());
