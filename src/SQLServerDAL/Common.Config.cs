@@ -128,7 +128,7 @@ namespace SQLServerDAL
         {
             if (disposing)
             {
-                GC.SuppressFinalize(true);
+                GC.SuppressFinalize(this);
             }
         }
 

@@ -78,6 +78,7 @@ namespace SQLServerDAL
         public void SetReportFieldData(string connText,string sSqltxt)
         {
             ArrayList Al = new ArrayList();
+            Al.Add(sSqltxt);
             SqlHelper.ExecuteSqlTran(connText, Al);
         }
 
