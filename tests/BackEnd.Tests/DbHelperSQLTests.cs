@@ -42,6 +42,9 @@ namespace BackEnd.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(name, reader[0]);
             }
+            // More readers than the pool holds connections: closing each must give its connection back.
+            for (int i = 0; i < 101; i++)
+                DbHelperSQL.ExecuteReader("select AuthorName from Author" + where).Close();
             using (SqlDataReader reader = DbHelperSQL.ExecuteReader("select AuthorID from Author where AuthorName=@name", Name(name)))
             {
                 Assert.True(reader.Read());

@@ -231,13 +231,15 @@ namespace MelmeRix.SQLServerDAL
 
             try
             {
-                // The reader is returned open and the caller must close it.
+                // The reader is returned open and the caller must close it. CloseConnection then
+                // closes the connection with it.
                 cn.Open();
-                SqlDataReader myReader = cmd.ExecuteReader();
+                SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 return myReader;
             }
             catch (SqlException e)
             {
+                cn.Close();
                 throw new Exception(e.Message);
             }
         }
@@ -381,6 +383,7 @@ namespace MelmeRix.SQLServerDAL
             }
             catch (SqlException e)
             {
+                cn.Close();
                 throw new Exception(e.Message);
             }
         }
@@ -481,10 +484,18 @@ namespace MelmeRix.SQLServerDAL
             // connection too.
             SqlConnection cn = new SqlConnection(connectionString);
             cn.Open();
-            SqlCommand command = BuildQueryCommand(cn, storedProcName, parameters);
-            command.CommandType = CommandType.StoredProcedure;
-            SqlDataReader returnReader = command.ExecuteReader(CommandBehavior.CloseConnection);
-            return returnReader;
+            try
+            {
+                SqlCommand command = BuildQueryCommand(cn, storedProcName, parameters);
+                command.CommandType = CommandType.StoredProcedure;
+                SqlDataReader returnReader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                return returnReader;
+            }
+            catch
+            {
+                cn.Close();
+                throw;
+            }
         }
 
 
