@@ -29,6 +29,21 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void AFailedCallLeavesTheConnectionClosed()
+        {
+            // Each failure must close the connection, or the next call's Open throws InvalidOperationException.
+            using (PxzxDABase db = new PxzxDABase())
+            {
+                Assert.Throws<SqlException>(() => db.insert_data("insert into NoSuchTable values (1)"));
+                Assert.Throws<SqlException>(() => db.update_data("update NoSuchTable set A=1"));
+                Assert.Throws<SqlException>(() => db.del_data("delete from NoSuchTable"));
+                Assert.Throws<SqlException>(() => db.selectdata("select * from NoSuchTable"));
+                Assert.Throws<SqlException>(() => db.tabledata("select * from NoSuchTable"));
+                Assert.Single(db.selectdata("select 1").Tables[0].Rows);
+            }
+        }
+
+        [Fact]
         public void CommandCallsAStoredProcedure()
         {
             string name = "Pxzx " + Guid.NewGuid().ToString("N");

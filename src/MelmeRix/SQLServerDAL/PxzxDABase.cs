@@ -34,53 +34,77 @@ namespace MelmeRix.SQLServerDAL
 		public void Dispose()
 		{
 		   this.Dispose(true);
-		   GC.SuppressFinalize(true);  
+		   GC.SuppressFinalize(this);  
 		}
 
 		protected virtual void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				commandAdp.Dispose();
+				con.Dispose();
+			}
 		}
 
 		public DataSet selectdata(string sqlstr )
 	  {
 			con.Open();
+			try
+			{
+				commandAdp.SelectCommand = new SqlCommand(sqlstr,con);
+				// The text is executed here and executed again by Fill below, so a statement that
+				// changes data runs twice.
+				commandAdp.SelectCommand.ExecuteNonQuery();
+				DataSet dsnb= new DataSet();
 
-			commandAdp.SelectCommand = new SqlCommand(sqlstr,con);
-			// The text is executed here and executed again by Fill below, so a statement that
-			// changes data runs twice.
-			commandAdp.SelectCommand.ExecuteNonQuery();
-			DataSet dsnb= new DataSet();
+				commandAdp.Fill(dsnb);
 
-			commandAdp.Fill(dsnb);
-
-			con.Close();
-			
-			return dsnb;
+				return dsnb;
+			}
+			finally
+			{
+				con.Close();
+			}
 
 		}
 		public void insert_data(string sqlstr )
 	  {
 			con.Open();
-
-			commandAdp.InsertCommand = new SqlCommand(sqlstr,con);
-			commandAdp.InsertCommand.ExecuteNonQuery();
-			con.Close();
+			try
+			{
+				commandAdp.InsertCommand = new SqlCommand(sqlstr,con);
+				commandAdp.InsertCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				con.Close();
+			}
 		}
 		public void update_data(string sqlstr )
 	  {
 			con.Open();
-
-			commandAdp.UpdateCommand = new SqlCommand(sqlstr,con);
-			commandAdp.UpdateCommand.ExecuteNonQuery();
-			con.Close();
+			try
+			{
+				commandAdp.UpdateCommand = new SqlCommand(sqlstr,con);
+				commandAdp.UpdateCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				con.Close();
+			}
 		}
 		public void del_data(string sqlstr )
 	  {
 			con.Open();
-
-			commandAdp.DeleteCommand = new SqlCommand(sqlstr,con);
-			commandAdp.DeleteCommand.ExecuteNonQuery();
-			con.Close();
+			try
+			{
+				commandAdp.DeleteCommand = new SqlCommand(sqlstr,con);
+				commandAdp.DeleteCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				con.Close();
+			}
 		}
 
 		public SqlDataReader tabledata(string sqlstr)
@@ -90,8 +114,16 @@ namespace MelmeRix.SQLServerDAL
 			commandAdp.SelectCommand = new SqlCommand(sqlstr,con);
             // The connection stays open after return and is closed only when the caller closes the
             // reader, because of CloseConnection.
-            SqlDataReader reader = commandAdp.SelectCommand.ExecuteReader(CommandBehavior.CloseConnection);
-			return reader;
+            try
+            {
+                SqlDataReader reader = commandAdp.SelectCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                return reader;
+            }
+            catch
+            {
+                con.Close();
+                throw;
+            }
 		}
 	}
 	
