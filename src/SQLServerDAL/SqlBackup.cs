@@ -12,14 +12,13 @@ namespace SQLServerDAL
             try
             {
                 string sql;
-                // Here dbname holds the target file path and dbBackup holds the database name.
-                string dbname = ConfigurationSettings.AppSettings["DBbackup"];
-                string dbBackup = ConfigurationSettings.AppSettings["DBName"];
+                string path = ConfigurationSettings.AppSettings["DBbackup"];
+                string dbname = ConfigurationSettings.AppSettings["DBName"];
                 // The folder setting is joined without a separator, so it must end with one. For
                 // example, folder "D:\bak\", name "Shop" and 14:05:09 on 3 March 2024 give
                 // "D:\bak\Shop20240303140509.bak". The seconds-level stamp means two backups in
                 // the same second target the same file.
-                dbname = dbname + dbBackup + DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak";
+                path = path + dbname + DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak";
                 // The batch switches to master first, so this session is not using the database it
                 // backs up or restores. A restore cannot proceed while connections use the target
                 // database.
@@ -29,10 +28,10 @@ namespace SQLServerDAL
                                                        new SqlParameter("@dbname", SqlDbType.Char), 
                                                        new SqlParameter("@path", SqlDbType.Char)                                                   
                                                    };
-                sqlParams[0].Value = dbBackup;
-                sqlParams[1].Value = dbname;
+                sqlParams[0].Value = dbname;
+                sqlParams[1].Value = path;
                 SQLHelper.ExecuteNonQuery(SQLHelper.CONN_STRING, CommandType.Text, sql, sqlParams);
-                return "备份数据库成功：" + dbname;
+                return "备份数据库成功：" + path;
             }
             catch (Exception ex)
             {
