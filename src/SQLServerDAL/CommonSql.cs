@@ -22,11 +22,11 @@ namespace SQLServerDAL
 		{
 			try
 			{
-                object objResutlt = 0;
-                Database.RunSql(strSql, out objResutlt);
-				if (objResutlt != null)
+                object objResult;
+                Database.RunSql(strSql, out objResult);
+				if (objResult != null)
 				{
-                    return (int)objResutlt;
+                    return (int)objResult;
 				}
 				else { return 0; }
 			}
@@ -66,27 +66,23 @@ namespace SQLServerDAL
         }
         public static System.Data.SqlClient.SqlDataReader GetListBySp(string sqlSelect, string sqlTable, int startIndex, int endIndex)
         {
-            int sqlcommandTypeStoreProcedure = (int)System.Data.CommandType.StoredProcedure;
-            string pageName = Common.Config.Sp_pageName;
             System.Data.SqlClient.SqlParameter[] param = new System.Data.SqlClient.SqlParameter[] {
                     new System.Data.SqlClient.SqlParameter("@sqlSelect",sqlSelect),
                     new System.Data.SqlClient.SqlParameter("@sqlTable",sqlTable),
                     new System.Data.SqlClient.SqlParameter("@startIndex",startIndex),
                     new System.Data.SqlClient.SqlParameter("@endIndex",endIndex)
             };
-            return SQLServerDAL.SQLHelper.ExecuteReader((System.Data.CommandType)sqlcommandTypeStoreProcedure, pageName, param);//调用分页的存储过程 
+            return SQLServerDAL.SQLHelper.ExecuteReader(System.Data.CommandType.StoredProcedure, Common.Config.Sp_pageName, param);//调用分页的存储过程 
         }
         public static System.Data.DataSet GetDataSetListBySp(string sqlSelect, string sqlTable, int startIndex, int endIndex)
         {
-            int sqlcommandTypeStoreProcedure = (int)System.Data.CommandType.StoredProcedure;
-            string pageName = Common.Config.Sp_pageName;
             System.Data.SqlClient.SqlParameter[] param = new System.Data.SqlClient.SqlParameter[] {
                     new System.Data.SqlClient.SqlParameter("@sqlSelect",sqlSelect),
                     new System.Data.SqlClient.SqlParameter("@sqlTable",sqlTable),
                     new System.Data.SqlClient.SqlParameter("@startIndex",startIndex),
                     new System.Data.SqlClient.SqlParameter("@endIndex",endIndex)
             };
-            return SQLServerDAL.SQLHelper.ExecuteSqlGetDataSet((System.Data.CommandType)sqlcommandTypeStoreProcedure, pageName, param);//调用分页的存储过程 
+            return SQLServerDAL.SQLHelper.ExecuteSqlGetDataSet(System.Data.CommandType.StoredProcedure, Common.Config.Sp_pageName, param);//调用分页的存储过程 
         }
 
         /// <summary>

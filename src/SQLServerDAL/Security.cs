@@ -120,7 +120,7 @@ namespace SQLServerDAL
                                             {
                                                            if (binary[lastIndex - i] == '1')
                                                            {
-                                                                          result = result + Convert.ToString((int)Math.Pow(2d, (double)i)) + ",";
+                                                                          result = result + Convert.ToString((int)Math.Pow(2d, i)) + ",";
                                                            }
                                             }
                                             if (result.Length != 0)
