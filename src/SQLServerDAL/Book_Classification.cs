@@ -61,9 +61,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from Book_Classification");
-			string tempstrSql=" where  Book_ClassificationID >0 ";
-			tempstrSql+=SearchCondition;
-			strSql.Append(tempstrSql);
+			string strWhere=" where  Book_ClassificationID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -310,10 +310,10 @@ namespace SQLServerDAL
 		/// </summary>
 		public DataSet GetDataSetList(int startIndex, int endIndex,string SearchCondition,string strorder,string Sort)
 		{
-			string tempstrSql=" where  Book_ClassificationID >0 ";
-			tempstrSql+=SearchCondition;
+			string strWhere=" where  Book_ClassificationID >0 ";
+			strWhere+=SearchCondition;
 			string tempSelectFile="Convert(int,Book_ClassificationID) As Book_ClassificationID,"+SelectFile+"";
-			string tempSelectTable=SelectTable+tempstrSql+" order by "+strorder+" "+Sort+"";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
 
 			return CommonSql.GetDataSetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 		}
@@ -348,10 +348,10 @@ namespace SQLServerDAL
 		/// </summary>
 		public SqlDataReader GetDataReaderList(int startIndex, int endIndex,string SearchCondition,string strorder,string Sort)
 		{
-			string tempstrSql=" where  Book_ClassificationID >0 ";
-			tempstrSql+=SearchCondition;
+			string strWhere=" where  Book_ClassificationID >0 ";
+			strWhere+=SearchCondition;
 			string tempSelectFile="Convert(int,Book_ClassificationID) As Book_ClassificationID,"+SelectFile+"";
-			string tempSelectTable=SelectTable+tempstrSql+" order by "+strorder+" "+Sort+"";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
 
 			return CommonSql.GetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 		}
@@ -365,9 +365,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("Select Count(0) From "+SelectTable+" ");
-			string  tempstrSql=" where  Book_ClassificationID >0 ";
-			tempstrSql+=SearchCondition;
-			strSql.Append(tempstrSql);
+			string  strWhere=" where  Book_ClassificationID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return CommonSql.GetintResultForSql(strSql.ToString());
 		}
 	}

@@ -129,9 +129,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("select count(1) from Chapters");
-            string filedOrder = " where  ChaptersID >0 ";
-            filedOrder += SearchCondition;
-            strSql.Append(filedOrder);
+            string sqlWhere = " where  ChaptersID >0 ";
+            sqlWhere += SearchCondition;
+            strSql.Append(sqlWhere);
             return DbHelperSQL.Exists(strSql.ToString());
         }
 
@@ -637,9 +637,9 @@ namespace SQLServerDAL
       {
           StringBuilder strSql = new StringBuilder();
           strSql.Append("Select Count(0) From " + SelectTable + " ");
-          string filedOrder = " where  ChaptersID >0 ";
-          filedOrder += SearchCondition;
-          strSql.Append(filedOrder);
+          string sqlWhere = " where  ChaptersID >0 ";
+          sqlWhere += SearchCondition;
+          strSql.Append(sqlWhere);
           return CommonSql.GetintResultForSql(strSql.ToString());
       }
 		#endregion  BasicMethod

@@ -705,9 +705,9 @@ namespace SQLServerDAL
             string strWhere = " where  ClassID >0 ";
             strWhere += SearchCondition;
 
-            string strSelFile = "Convert(int,ClassID) As ClassID,"+SelectFile+"";
-            string streFile = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
-            return CommonSql.GetDataSetListBySp(strSelFile, streFile, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,ClassID) As ClassID,"+SelectFile+"";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
         /// <summary> 
         /// 获得前几行数据
@@ -738,9 +738,9 @@ namespace SQLServerDAL
             string strWhere = " where  ClassID >0 ";
             strWhere += SearchCondition;
 
-            string strSelFile = "Convert(int,ClassID) As ClassID,"+SelectFile+"";
-            string streFile = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
-            return CommonSql.GetListBySp(strSelFile, streFile, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,ClassID) As ClassID,"+SelectFile+"";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
         /// <summary>

@@ -133,9 +133,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from DirectoryFileList");
-			string Strsql = " where  DirectoryFileListID >0 " ;
-			Strsql+=SearchCondition;
-			strSql.Append(Strsql);
+			string strWhere = " where  DirectoryFileListID >0 " ;
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
   
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
@@ -576,11 +576,11 @@ namespace SQLServerDAL
 		/// </summary>
 		public DataSet GetDataSetList(int startIndex, int endIndex,string SearchCondition,string strorder,string Sort)
 		{
-			string Strsql = " where  DirectoryFileListID >0 " ;
-			Strsql+=SearchCondition;
-			string SelectField = "Convert(int,DirectoryFileListID) As DirectoryFileListID," + SelectFile + "";
-			string strsql=SelectTable+Strsql+" order by "+strorder+" "+Sort+"";
-			return CommonSql.GetDataSetListBySp(SelectField, strsql, startIndex, endIndex);
+			string strWhere = " where  DirectoryFileListID >0 " ;
+			strWhere+=SearchCondition;
+			string tempSelectFile = "Convert(int,DirectoryFileListID) As DirectoryFileListID," + SelectFile + "";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+			return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
 		}
 		
 		/// <summary>
@@ -610,11 +610,11 @@ namespace SQLServerDAL
 		/// </summary>
 		public SqlDataReader GetDataReaderList(int startIndex, int endIndex,string SearchCondition,string strorder,string Sort)
 		{
-			string Strsql = " where  DirectoryFileListID >0 " ;
-			Strsql+=SearchCondition;
-			string SelectField = "Convert(int,DirectoryFileListID) As DirectoryFileListID," + SelectFile + "";
-			string strsql=SelectTable+Strsql+" order by "+strorder+" "+Sort+"";
-			return CommonSql.GetListBySp(SelectField, strsql, startIndex, endIndex);
+			string strWhere = " where  DirectoryFileListID >0 " ;
+			strWhere+=SearchCondition;
+			string tempSelectFile = "Convert(int,DirectoryFileListID) As DirectoryFileListID," + SelectFile + "";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+			return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
 		}
 		
 		/// <summary>
@@ -624,9 +624,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("Select Count(0) From " + SelectTable + " ");
-			string Strsql = " where  DirectoryFileListID >0 " ;
-			Strsql+=SearchCondition;
-			strSql.Append(Strsql);
+			string strWhere = " where  DirectoryFileListID >0 " ;
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return CommonSql.GetintResultForSql(strSql.ToString());
 		}
 

@@ -66,9 +66,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from KeywordComplete");
-			string aa=" where  KeywordCompleteID >0 ";
-			aa+=SearchCondition;
-			strSql.Append(aa);
+			string strWhere=" where  KeywordCompleteID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 		/// <summary>
@@ -280,9 +280,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
             strSql.Append("Select Count(0) From "+SelectTable+" ");
-			string aa=" where  KeywordCompleteID >0 ";
-			aa+=SearchCondition;
-			strSql.Append(aa);
+			string strWhere=" where  KeywordCompleteID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
             return CommonSql.GetintResultForSql(strSql.ToString());
 		}
 		/// <summary>
@@ -302,12 +302,12 @@ namespace SQLServerDAL
         }
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string aa=" where  KeywordCompleteID >0 ";
-			aa+=SearchCondition;
+            string strWhere=" where  KeywordCompleteID >0 ";
+			strWhere+=SearchCondition;
 			
-            string _SelectTable="Convert(int,KeywordCompleteID) As KeywordCompleteID,"+SelectFile+"";
-            string _SelectFile=SelectTable+aa+" order by "+strorder+" "+Sort+"";
-            return CommonSql.GetDataSetListBySp(_SelectTable, _SelectFile, startIndex, endIndex);
+            string tempSelectFile="Convert(int,KeywordCompleteID) As KeywordCompleteID,"+SelectFile+"";
+            string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		/// <summary>
 		/// 分页获取数据列表
@@ -326,12 +326,12 @@ namespace SQLServerDAL
         }
         public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string aa=" where  KeywordCompleteID >0 ";
-			aa+=SearchCondition;
+            string strWhere=" where  KeywordCompleteID >0 ";
+			strWhere+=SearchCondition;
 			
-            string _SelectTable="Convert(int,KeywordCompleteID) As KeywordCompleteID,"+SelectFile+"";
-            string _SelectFile=SelectTable+aa+" order by "+strorder+" "+Sort+"";
-            return CommonSql.GetListBySp(_SelectTable, _SelectFile, startIndex, endIndex);
+            string tempSelectFile="Convert(int,KeywordCompleteID) As KeywordCompleteID,"+SelectFile+"";
+            string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		#endregion  BasicMethod
 		#region ExtensionMethod

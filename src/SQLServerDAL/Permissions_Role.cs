@@ -342,10 +342,10 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  Permissions_RoleID >0 ";
 			strWhere += SearchCondition;
-			string columns ="Convert(int,Permissions_RoleID) As Permissions_RoleID," + SelectFile + "";
-			string strNewWhere =SelectTable+ strWhere+ " order by " + strorder + " " + Sort + "";
+			string tempSelectFile ="Convert(int,Permissions_RoleID) As Permissions_RoleID," + SelectFile + "";
+			string tempSelectTable =SelectTable+ strWhere+ " order by " + strorder + " " + Sort + "";
 		
-			return CommonSql.GetDataSetListBySp(columns,strNewWhere,startIndex,endIndex);
+			return CommonSql.GetDataSetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 		}
 
 		/// <summary>
@@ -379,9 +379,9 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  Permissions_RoleID >0 ";
 			strWhere += SearchCondition;
-			string columns ="Convert(int,Permissions_RoleID) As Permissions_RoleID," + SelectFile + "";
-			string strNewWhere = SelectTable + strWhere + " order by " + strorder + " " +Sort + "";
-			return CommonSql.GetListBySp(columns, strNewWhere, startIndex, endIndex);
+			string tempSelectFile ="Convert(int,Permissions_RoleID) As Permissions_RoleID," + SelectFile + "";
+			string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " +Sort + "";
+			return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
 		}
 		/// <summary>
 		/// 获取记录总数

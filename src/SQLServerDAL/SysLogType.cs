@@ -52,9 +52,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from SysLogType");
-			string aa=" where  SysLogTypeID >0 ";
-			aa+=SearchCondition;
-			strSql.Append(aa);
+			string strWhere=" where  SysLogTypeID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 		/// <summary>
@@ -226,12 +226,12 @@ namespace SQLServerDAL
         }
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string aa=" where  SysLogTypeID >0 ";
-			aa+=SearchCondition;
+            string strWhere=" where  SysLogTypeID >0 ";
+			strWhere+=SearchCondition;
 			
-            string _SelectTable="Convert(int,SysLogTypeID) As SysLogTypeID,"+SelectFile+"";
-            string _SelectFile=SelectTable+aa+" order by "+strorder+" "+Sort+"";
-            return CommonSql.GetDataSetListBySp(_SelectTable, _SelectFile, startIndex, endIndex);
+            string tempSelectFile="Convert(int,SysLogTypeID) As SysLogTypeID,"+SelectFile+"";
+            string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		/// <summary>
 		/// 分页获取数据列表
@@ -250,12 +250,12 @@ namespace SQLServerDAL
         }
         public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string aa=" where  SysLogTypeID >0 ";
-			aa+=SearchCondition;
+            string strWhere=" where  SysLogTypeID >0 ";
+			strWhere+=SearchCondition;
 			
-            string _SelectTable="Convert(int,SysLogTypeID) As SysLogTypeID,"+SelectFile+"";
-            string _SelectFile=SelectTable+aa+" order by "+strorder+" "+Sort+"";
-            return CommonSql.GetListBySp(_SelectTable, _SelectFile, startIndex, endIndex);
+            string tempSelectFile="Convert(int,SysLogTypeID) As SysLogTypeID,"+SelectFile+"";
+            string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		/// <summary>
 		/// 获取记录总数
@@ -264,9 +264,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
             strSql.Append("Select Count(0) From "+SelectTable+" ");
-			string aa=" where  SysLogTypeID >0 ";
-			aa+=SearchCondition;
-			strSql.Append(aa);
+			string strWhere=" where  SysLogTypeID >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
             return CommonSql.GetintResultForSql(strSql.ToString());
 		}
 		#endregion  BasicMethod

@@ -189,10 +189,10 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from Tags");
-            string Strsql = " where  TagsID >0 ";
-            Strsql += SearchCondition;
+            string strWhere = " where  TagsID >0 ";
+            strWhere += SearchCondition;
 
-            strSql.Append(Strsql);
+            strSql.Append(strWhere);
             return DbHelperSQL.Exists(strSql.ToString());
         }
 
@@ -890,13 +890,13 @@ namespace SQLServerDAL
 
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string Strsql = " where  TagsID >0 ";
-            Strsql += SearchCondition;
+            string strWhere = " where  TagsID >0 ";
+            strWhere += SearchCondition;
 
-            string strselect = "Convert(int,TagsID) As TagsID," + SelectFile + "";
-            string strOrder = SelectTable + Strsql + " order by "
+            string tempSelectFile = "Convert(int,TagsID) As TagsID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by "
                               + strorder + " " + Sort + "";
-            return CommonSql.GetDataSetListBySp(strselect, strOrder, startIndex, endIndex);
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
         /// <summary>
@@ -926,13 +926,13 @@ namespace SQLServerDAL
 
         public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string Strsql = " where  TagsID >0 ";
-            Strsql += SearchCondition;
+            string strWhere = " where  TagsID >0 ";
+            strWhere += SearchCondition;
 
-            string strselect = "Convert(int,TagsID) As TagsID," + SelectFile + "";
-            string strOrder = SelectTable + Strsql + " order by "
+            string tempSelectFile = "Convert(int,TagsID) As TagsID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by "
                               + strorder + " " + Sort + "";
-            return CommonSql.GetListBySp(strselect, strOrder, startIndex, endIndex);
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
         /// <summary>
@@ -944,10 +944,10 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select Count(0) From " + SelectTable + " ");
-            string Strsql = " where  TagsID >0 ";
-            Strsql += SearchCondition;
+            string strWhere = " where  TagsID >0 ";
+            strWhere += SearchCondition;
 
-            strSql.Append(Strsql);
+            strSql.Append(strWhere);
             return CommonSql.GetintResultForSql(strSql.ToString());
         }
 

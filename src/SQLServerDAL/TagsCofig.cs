@@ -462,8 +462,7 @@ new SqlParameter("@TagsCofigID", SqlDbType.Int,4),
 			string strWhere = " where  TagsCofigID >0 ";
             strWhere += SearchCondition;
             string strSelFile = "Convert(int,TagsCofigID) As TagsCofigID," + SelectFile + "";
-			string strSelTable ;
-			strSelTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+			string strSelTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
 			return CommonSql.GetDataSetListBySp(strSelFile, strSelTable, startIndex, endIndex);
 
 		}
@@ -497,8 +496,7 @@ new SqlParameter("@TagsCofigID", SqlDbType.Int,4),
 			string strWhere = " where  TagsCofigID >0 ";
             strWhere += SearchCondition;
             string strSelFile = "Convert(int,TagsCofigID) As TagsCofigID," + SelectFile + "";
-			string strSelTable ;
-            strSelTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+			string strSelTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
 			return CommonSql.GetListBySp(strSelFile, strSelTable, startIndex, endIndex);
 
 		}

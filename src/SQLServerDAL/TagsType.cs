@@ -87,9 +87,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from TagsType");
-			string tempStrSql = " where  TagsTypeID >0 ";
-			tempStrSql += SearchCondition;
-			strSql.Append(tempStrSql);
+			string strWhere = " where  TagsTypeID >0 ";
+			strWhere += SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -404,11 +404,11 @@ namespace SQLServerDAL
         }
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition,string strorder,string Sort)
         {
-            string tempStrSql = " where  TagsTypeID >0 ";
-            tempStrSql += SearchCondition;
-            string temp = "Convert(int,TagsTypeID) As TagsTypeID," + SelectFile + "";
-            string tempOrderStr = SelectTable + tempStrSql + " order by " + strorder + " " + Sort + "";
-            return CommonSql.GetDataSetListBySp(temp, tempOrderStr, startIndex, endIndex);
+            string strWhere = " where  TagsTypeID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,TagsTypeID) As TagsTypeID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
    		 /// <summary>
@@ -435,11 +435,11 @@ namespace SQLServerDAL
         }
         public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition,string strorder,string Sort)
         {
-            string tempStrSql = " where  TagsTypeID >0 ";
-            tempStrSql += SearchCondition;
-            string temp = "Convert(int,TagsTypeID) As TagsTypeID," + SelectFile + "";
-            string tempOrderStr = SelectTable + tempStrSql + " order by " + strorder + " " + Sort + "";
-            return CommonSql.GetListBySp(temp, tempOrderStr, startIndex, endIndex);
+            string strWhere = " where  TagsTypeID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,TagsTypeID) As TagsTypeID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
    		 /// <summary>
         /// GetCount
@@ -448,9 +448,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select Count(0) From " + SelectTable + " ");
-            string tempStrSql = " where  TagsTypeID >0 ";
-            tempStrSql += SearchCondition;
-            strSql.Append(tempStrSql);
+            string strWhere = " where  TagsTypeID >0 ";
+            strWhere += SearchCondition;
+            strSql.Append(strWhere);
             return CommonSql.GetintResultForSql(strSql.ToString());
 
         }

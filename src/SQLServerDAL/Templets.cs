@@ -182,9 +182,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from Templets");
-            string sqlIn = " where  TempletsID >0 ";
-            sqlIn += SearchCondition;
-            strSql.Append(sqlIn);
+            string strWhere = " where  TempletsID >0 ";
+            strWhere += SearchCondition;
+            strSql.Append(strWhere);
             return DbHelperSQL.Exists(strSql.ToString());
         }
 		/// <summary>
@@ -763,13 +763,11 @@ namespace SQLServerDAL
         /// <param name="Sort">排序desc 或 ASC</param>
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition,string strorder, string Sort)
         {
-            string sqlIn = " where  TempletsID >0 ";
-            sqlIn += SearchCondition;
-            string FiledOrder = "Convert(int,TempletsID) As TempletsID," + SelectFile + "";
-            string TableQuery = "";
-            TableQuery = SelectTable + sqlIn + " order by " + strorder + " " + Sort + "";
-            DataSet ds = CommonSql.GetDataSetListBySp(FiledOrder, TableQuery, startIndex, endIndex);
-            return ds;
+            string strWhere = " where  TempletsID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,TempletsID) As TempletsID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		/// <summary>
         /// 获得前几行数据
@@ -802,13 +800,11 @@ namespace SQLServerDAL
         /// <param name="Sort">排序desc 或 ASC</param>
         public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder,string Sort)
         {
-            string sqlIn = " where  TempletsID >0 ";
-            sqlIn += SearchCondition;
-            string FiledOrder = "Convert(int,TempletsID) As TempletsID," + SelectFile + "";
-            string TableQuery = "";
-            TableQuery = SelectTable + sqlIn + " order by " + strorder + " " + Sort + "";
-            SqlDataReader dr = CommonSql.GetListBySp(FiledOrder, TableQuery, startIndex, endIndex);
-            return dr;
+            string strWhere = " where  TempletsID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,TempletsID) As TempletsID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
         /// <summary>
         /// 得到总数
@@ -817,9 +813,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select Count(0) From " + SelectTable + " ");
-            string sqlIn = " where  TempletsID >0 ";
-            sqlIn += SearchCondition;
-            strSql.Append(sqlIn);
+            string strWhere = " where  TempletsID >0 ";
+            strWhere += SearchCondition;
+            strSql.Append(strWhere);
             return CommonSql.GetintResultForSql(strSql.ToString());
         }
 		#endregion  BasicMethod

@@ -313,10 +313,10 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  TempletsGroupID >0 ";
 			strWhere += SearchCondition;
-			string columns ="Convert(int,TempletsGroupID) As TempletsGroupID," + SelectFile + "";
-			string strNewWhere =SelectTable+ strWhere+ " order by " + strorder + " " + Sort + "";
+			string tempSelectFile ="Convert(int,TempletsGroupID) As TempletsGroupID," + SelectFile + "";
+			string tempSelectTable =SelectTable+ strWhere+ " order by " + strorder + " " + Sort + "";
 		
-			return CommonSql.GetDataSetListBySp(columns,strNewWhere,startIndex,endIndex);
+			return CommonSql.GetDataSetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 		}
 
 		/// <summary>
@@ -350,9 +350,9 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  TempletsGroupID >0 ";
 			strWhere += SearchCondition;
-			string columns ="Convert(int,TempletsGroupID) As TempletsGroupID," + SelectFile + "";
-			string strNewWhere = SelectTable + strWhere + " order by " + strorder + " " +Sort + "";
-			return CommonSql.GetListBySp(columns, strNewWhere, startIndex, endIndex);
+			string tempSelectFile ="Convert(int,TempletsGroupID) As TempletsGroupID," + SelectFile + "";
+			string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " +Sort + "";
+			return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
 		}
 		/// <summary>
 		/// 获取记录总数

@@ -79,8 +79,8 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from TempletsTags");
-			string where=" where  TempletsTagsID >0 ";			where+=SearchCondition;
-			strSql.Append(where);
+			string strWhere=" where  TempletsTagsID >0 ";			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 		/// <summary>
@@ -348,11 +348,11 @@ namespace SQLServerDAL
 		public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
 		{
 			
-			string where=" where  TempletsTagsID >0 ";			where+=SearchCondition;
-			string cmdFields="Convert(int,TempletsTagsID) As TempletsTagsID,"+SelectFile+"";
-			string cmdExcept=SelectTable+where+" order by "+strorder+" "+Sort+"";
+			string strWhere=" where  TempletsTagsID >0 ";			strWhere+=SearchCondition;
+			string tempSelectFile="Convert(int,TempletsTagsID) As TempletsTagsID,"+SelectFile+"";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
 			
-			return CommonSql.GetDataSetListBySp(cmdFields,cmdExcept,startIndex,endIndex);
+			return CommonSql.GetDataSetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 			
 		}
 
@@ -389,11 +389,11 @@ namespace SQLServerDAL
 		public SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
 		{
 			
-			string where=" where  TempletsTagsID >0 ";			where+=SearchCondition;
-			string cmdFields="Convert(int,TempletsTagsID) As TempletsTagsID,"+SelectFile+"";
-			string cmdExcept=SelectTable+where+" order by "+strorder+" "+Sort+"";
+			string strWhere=" where  TempletsTagsID >0 ";			strWhere+=SearchCondition;
+			string tempSelectFile="Convert(int,TempletsTagsID) As TempletsTagsID,"+SelectFile+"";
+			string tempSelectTable=SelectTable+strWhere+" order by "+strorder+" "+Sort+"";
 			
-			return CommonSql.GetListBySp(cmdFields,cmdExcept,startIndex,endIndex);
+			return CommonSql.GetListBySp(tempSelectFile,tempSelectTable,startIndex,endIndex);
 			
 		}
 		/// <summary>
@@ -403,8 +403,8 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("Select Count(0) From "+SelectTable+" ");
-			string where=" where  TempletsTagsID >0 ";			where+=SearchCondition;
-			strSql.Append(where);
+			string strWhere=" where  TempletsTagsID >0 ";			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			
 			return CommonSql.GetintResultForSql(strSql.ToString());
 		}

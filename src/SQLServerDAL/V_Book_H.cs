@@ -376,9 +376,9 @@ namespace SQLServerDAL
         {
             string strWhere = " where  Y >0 ";
             strWhere += SearchCondition;
-            string filed = "Convert(int,Y) As Y," + SelectFile + "";
-            string strSql = SelectTable + "" + strWhere + " order by "+strorder+" "+ Sort + "";
-            return CommonSql.GetDataSetListBySp(filed, strSql, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,Y) As Y," + SelectFile + "";
+            string tempSelectTable = SelectTable + "" + strWhere + " order by "+strorder+" "+ Sort + "";
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 		/// <summary>
 		/// 获得前几行数据
@@ -411,9 +411,9 @@ namespace SQLServerDAL
         {
             string strWhere = " where  Y >0 ";
             strWhere += SearchCondition;
-            string filed = "Convert(int,Y) As Y," + SelectFile + "";
-            string strSql = SelectTable + "" + strWhere + " order by " + strorder + " " + Sort + "";
-            return CommonSql.GetListBySp(filed, strSql, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,Y) As Y," + SelectFile + "";
+            string tempSelectTable = SelectTable + "" + strWhere + " order by " + strorder + " " + Sort + "";
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
         /// <summary>

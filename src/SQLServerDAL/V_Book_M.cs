@@ -222,9 +222,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from V_Book_M");
-			string tempstrWhere = " where  Y >0 ";
-			tempstrWhere+=SearchCondition;
-			strSql.Append(tempstrWhere);
+			string strWhere = " where  Y >0 ";
+			strWhere+=SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -344,9 +344,9 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  Y >0 ";
 			strWhere+=SearchCondition;
-            string strSql = "Convert(int,Y) As Y,"+SelectFile+"";
-            string table = SelectTable + strWhere + " order by "+ strorder +" " + Sort +"";
-            return  CommonSql.GetDataSetListBySp(strSql, table, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,Y) As Y,"+SelectFile+"";
+            string tempSelectTable = SelectTable + strWhere + " order by "+ strorder +" " + Sort +"";
+            return  CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
 		}
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace SQLServerDAL
 		{
 			string strWhere = " where  Y >0 ";
 			strWhere+=SearchCondition;
-            string strSql = "Convert(int,Y) As Y,"+SelectFile+"";
-            string table = SelectTable + strWhere + " order by "+ strorder +" " + Sort +"";
-            return  CommonSql.GetListBySp(strSql,table, startIndex, endIndex);
+            string tempSelectFile = "Convert(int,Y) As Y,"+SelectFile+"";
+            string tempSelectTable = SelectTable + strWhere + " order by "+ strorder +" " + Sort +"";
+            return  CommonSql.GetListBySp(tempSelectFile,tempSelectTable, startIndex, endIndex);
 		}
 		public int GetCount(string SearchCondition)
 		{

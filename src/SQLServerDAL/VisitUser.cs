@@ -216,9 +216,9 @@ namespace SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from VisitUser");
-			string tempStr = " where  VisitUserID >0 ";
-			tempStr += SearchCondition;
-			strSql.Append(tempStr);
+			string strWhere = " where  VisitUserID >0 ";
+			strWhere += SearchCondition;
+			strSql.Append(strWhere);
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 		/// <summary>
@@ -907,12 +907,12 @@ namespace SQLServerDAL
         /// </summary>
         public DataSet GetDataSetList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string strPage = " where  VisitUserID >0 ";
-            strPage += SearchCondition;
-            string strfield = "Convert(int,VisitUserID) As VisitUserID," + SelectFile + "";
-            string strSql = SelectTable + strPage + " order by " + strorder + " " + Sort + "";
+            string strWhere = " where  VisitUserID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,VisitUserID) As VisitUserID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
 
-            return CommonSql.GetDataSetListBySp(strfield, strSql, startIndex, endIndex);
+            return CommonSql.GetDataSetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
         /// <summary>
         /// 分页获取数据列表
@@ -940,12 +940,12 @@ namespace SQLServerDAL
         /// </summary>
         public System.Data.SqlClient.SqlDataReader GetDataReaderList(int startIndex, int endIndex, string SearchCondition, string strorder, string Sort)
         {
-            string strPage = " where  VisitUserID >0 ";
-            strPage += SearchCondition;
-            string strfield = "Convert(int,VisitUserID) As VisitUserID," + SelectFile + "";
-            string strSql = SelectTable + strPage + " order by " + strorder + " " + Sort + "";
+            string strWhere = " where  VisitUserID >0 ";
+            strWhere += SearchCondition;
+            string tempSelectFile = "Convert(int,VisitUserID) As VisitUserID," + SelectFile + "";
+            string tempSelectTable = SelectTable + strWhere + " order by " + strorder + " " + Sort + "";
 
-            return CommonSql.GetListBySp(strfield, strSql, startIndex, endIndex);
+            return CommonSql.GetListBySp(tempSelectFile, tempSelectTable, startIndex, endIndex);
         }
 
         /// <summary>
@@ -955,9 +955,9 @@ namespace SQLServerDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select Count(0) From " + SelectTable + " ");
-            string strPage = " where  VisitUserID >0 ";
-            strPage += SearchCondition;
-            strSql.Append(strPage);
+            string strWhere = " where  VisitUserID >0 ";
+            strWhere += SearchCondition;
+            strSql.Append(strWhere);
 
             return CommonSql.GetintResultForSql(strSql.ToString());
         }

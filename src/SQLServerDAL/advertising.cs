@@ -468,8 +468,7 @@ namespace SQLServerDAL
             Condition += SearchCondition;
             string FieldKey = "Convert(int,AdvertisingID) As AdvertisingID," + SelectFile + "";
             string TableName = SelectTable + Condition + " order by " + strorder + " " + Sort + "";
-            DataSet objDataSet = CommonSql.GetDataSetListBySp(FieldKey, TableName, startIndex, endIndex);
-            return objDataSet;
+            return CommonSql.GetDataSetListBySp(FieldKey, TableName, startIndex, endIndex);
         }
         /// <summary>
         /// 绑定数据 
@@ -504,8 +503,7 @@ namespace SQLServerDAL
 
             string FieldKey = "Convert(int,AdvertisingID) As AdvertisingID," + SelectFile + "";
             string TableName = SelectTable + Condition + " order by " + strorder + " " + Sort + "";
-            SqlDataReader objSqlDataReader = CommonSql.GetListBySp(FieldKey, TableName, startIndex, endIndex);
-            return objSqlDataReader;
+            return CommonSql.GetListBySp(FieldKey, TableName, startIndex, endIndex);
         }
         /// <summary>
         /// 统计一个数据量
@@ -518,8 +516,7 @@ namespace SQLServerDAL
             string Condition = " where  AdvertisingID >0 ";
             Condition += SearchCondition;
             strSql.Append(Condition);
-            int CountRecords = CommonSql.GetintResultForSql(strSql.ToString());
-            return CountRecords;
+            return CommonSql.GetintResultForSql(strSql.ToString());
         }
 		#endregion  BasicMethod
 	}
