@@ -37,8 +37,7 @@ namespace MelmeRix.SQLServerDAL
                 using (SqlCommand cmd = new SqlCommand(SQLString, cn))
                 {
                     cn.Open();
-                    int rows = cmd.ExecuteNonQuery();
-                    return rows;
+                    return cmd.ExecuteNonQuery();
                 }
             }
             catch (SqlException e)
@@ -116,14 +115,13 @@ namespace MelmeRix.SQLServerDAL
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 SqlCommand cmd = new SqlCommand(SQLString, cn);
-                SqlParameter paramerter = new SqlParameter("@content", SqlDbType.NText);
-                paramerter.Value = content;
-                cmd.Parameters.Add(paramerter);
+                SqlParameter parameter = new SqlParameter("@content", SqlDbType.NText);
+                parameter.Value = content;
+                cmd.Parameters.Add(parameter);
                 try
                 {
                     cn.Open();
-                    int rows = cmd.ExecuteNonQuery();
-                    return rows;
+                    return cmd.ExecuteNonQuery();
                 }
                 catch (SqlException e)
                 {
@@ -155,8 +153,7 @@ namespace MelmeRix.SQLServerDAL
                 try
                 {
                     cn.Open();
-                    int rows = cmd.ExecuteNonQuery();
-                    return rows;
+                    return cmd.ExecuteNonQuery();
                 }
                 catch (SqlException e)
                 {
@@ -234,8 +231,7 @@ namespace MelmeRix.SQLServerDAL
                 // The reader is returned open and the caller must close it. CloseConnection then
                 // closes the connection with it.
                 cn.Open();
-                SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                return myReader;
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (SqlException e)
             {
@@ -257,9 +253,9 @@ namespace MelmeRix.SQLServerDAL
                 try
                 {
                     cn.Open();
-                    SqlDataAdapter command = new SqlDataAdapter(SQLString, cn);
+                    SqlDataAdapter da = new SqlDataAdapter(SQLString, cn);
                     // The result table is named "ds", and callers index it as Tables[0].
-                    command.Fill(ds, "ds");
+                    da.Fill(ds, "ds");
                 }
                 catch (SqlException e)
                 {
@@ -298,7 +294,7 @@ namespace MelmeRix.SQLServerDAL
                             // One command is reused for every entry, so its parameters are cleared
                             // after each run.
                             PrepareCommand(cmd, cn, tx, cmdText, cmdParms);
-                            int val = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                             // A SqlParameter can belong to only one command at a time, so clearing
                             // also frees the caller's arrays for reuse.
                             cmd.Parameters.Clear();
@@ -401,12 +397,12 @@ namespace MelmeRix.SQLServerDAL
                 // The connection is opened here rather than by Fill, and the using block closes
                 // it.
                 PrepareCommand(cmd, cn, null, SQLString, cmdParms);
-                using (SqlDataAdapter cv = new SqlDataAdapter(cmd))
+                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 {
                     DataSet ds = new DataSet();
                     try
                     {
-                        cv.Fill(ds, "ds");
+                        da.Fill(ds, "ds");
                         cmd.Parameters.Clear();
                     }
                     catch (SqlException e)
@@ -488,8 +484,7 @@ namespace MelmeRix.SQLServerDAL
             {
                 SqlCommand command = BuildQueryCommand(cn, storedProcName, parameters);
                 command.CommandType = CommandType.StoredProcedure;
-                SqlDataReader returnReader = command.ExecuteReader(CommandBehavior.CloseConnection);
-                return returnReader;
+                return command.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {

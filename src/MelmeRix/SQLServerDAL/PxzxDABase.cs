@@ -55,11 +55,11 @@ namespace MelmeRix.SQLServerDAL
 				// The text is executed here and executed again by Fill below, so a statement that
 				// changes data runs twice.
 				commandAdp.SelectCommand.ExecuteNonQuery();
-				DataSet dsnb= new DataSet();
+				DataSet ds= new DataSet();
 
-				commandAdp.Fill(dsnb);
+				commandAdp.Fill(ds);
 
-				return dsnb;
+				return ds;
 			}
 			finally
 			{
@@ -116,8 +116,7 @@ namespace MelmeRix.SQLServerDAL
             // reader, because of CloseConnection.
             try
             {
-                SqlDataReader reader = commandAdp.SelectCommand.ExecuteReader(CommandBehavior.CloseConnection);
-                return reader;
+                return commandAdp.SelectCommand.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {
