@@ -108,8 +108,7 @@ namespace MelmeRix.SQLServerDAL.MR
         public DataSet GetList()
         {
             SqlParameter[] parameters = {	};
-            DataSet ds = DbHelperSQL.RunProcedure("UP_MR_Diary_GetList", parameters, "ds");
-            return ds;
+            return DbHelperSQL.RunProcedure("UP_MR_Diary_GetList", parameters, "ds");
         }
 
         /// <summary>
@@ -123,8 +122,7 @@ namespace MelmeRix.SQLServerDAL.MR
 					new SqlParameter("@DiaryID", SqlDbType.VarChar,50)};
             parameters[0].Value = empID;
             parameters[1].Value = diaryID;
-            SqlDataReader dr = SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Diary_GetReaderByEmpIDAndDiaryID", parameters);
-            return dr;
+            return SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Diary_GetReaderByEmpIDAndDiaryID", parameters);
         }
         #endregion
     }

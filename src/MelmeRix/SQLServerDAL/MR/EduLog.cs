@@ -13,7 +13,7 @@ namespace MelmeRix.SQLServerDAL.MR
         /// </summary>
         public int Add(MelmeRix.Model.MR.EduLog model)
         {
-            int num;
+            int rowsAffected;
             SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@EduLogID", SqlDbType.Int, 4), new SqlParameter("@EduStartDate", SqlDbType.DateTime), new SqlParameter("@EduEndDate", SqlDbType.DateTime), new SqlParameter("@SchoolName", SqlDbType.VarChar, 200), new SqlParameter("@Speciality", SqlDbType.VarChar, 100), new SqlParameter("@Remark", SqlDbType.VarChar, 200), new SqlParameter("@EmpID", SqlDbType.Int, 4), new SqlParameter("@EduCatID", SqlDbType.Int, 4) };
             parameters[0].Direction = ParameterDirection.Output;
             parameters[1].Value = model.EduStartDate;
@@ -23,7 +23,7 @@ namespace MelmeRix.SQLServerDAL.MR
             parameters[5].Value = model.Remark;
             parameters[6].Value = model.EmpID;
             parameters[7].Value = model.EduCatID;
-            DbHelperSQL.RunProcedure("UP_MR_EduLog_ADD", parameters, out num);
+            DbHelperSQL.RunProcedure("UP_MR_EduLog_ADD", parameters, out rowsAffected);
             // The new key comes back only through the output parameter @EduLogID, so it is read
             // after the call; the cast throws if the procedure leaves it null.
             return (int)parameters[0].Value;
@@ -31,10 +31,10 @@ namespace MelmeRix.SQLServerDAL.MR
 
         public void Delete(int EduLogID)
         {
-            int num;
+            int rowsAffected;
             SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@EduLogID", SqlDbType.Int, 4) };
             parameters[0].Value = EduLogID;
-            DbHelperSQL.RunProcedure("UP_MR_EduLog_Delete", parameters, out num);
+            DbHelperSQL.RunProcedure("UP_MR_EduLog_Delete", parameters, out rowsAffected);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace MelmeRix.SQLServerDAL.MR
 
         public void Update(MelmeRix.Model.MR.EduLog model)
         {
-            int num;
+            int rowsAffected;
             // Same parameter layout as Add, except @EduLogID is an input naming the row to change.
             SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@EduLogID", SqlDbType.Int, 4), new SqlParameter("@EduStartDate", SqlDbType.DateTime), new SqlParameter("@EduEndDate", SqlDbType.DateTime), new SqlParameter("@SchoolName", SqlDbType.VarChar, 200), new SqlParameter("@Speciality", SqlDbType.VarChar, 100), new SqlParameter("@Remark", SqlDbType.VarChar, 200), new SqlParameter("@EmpID", SqlDbType.Int, 4), new SqlParameter("@EduCatID", SqlDbType.Int, 4) };
             parameters[0].Value = model.EduLogID;
@@ -100,7 +100,7 @@ namespace MelmeRix.SQLServerDAL.MR
             parameters[5].Value = model.Remark;
             parameters[6].Value = model.EmpID;
             parameters[7].Value = model.EduCatID;
-            DbHelperSQL.RunProcedure("UP_MR_EduLog_Update", parameters, out num);
+            DbHelperSQL.RunProcedure("UP_MR_EduLog_Update", parameters, out rowsAffected);
         }
     }
 }

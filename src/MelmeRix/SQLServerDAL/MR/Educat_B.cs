@@ -70,8 +70,7 @@ namespace MelmeRix.SQLServerDAL.MR
             SqlParameter[] parameters = {	
                                           new SqlParameter("@EduCatID", SqlDbType.Int)};
             parameters[0].Value = EduCatID;
-            DataSet ds = DbHelperSQL.RunProcedure("UP_MR_Educat_B_GetList",parameters, "ds");
-            return ds;
+            return DbHelperSQL.RunProcedure("UP_MR_Educat_B_GetList",parameters, "ds");
         }
 
         /// <summary>
@@ -82,8 +81,7 @@ namespace MelmeRix.SQLServerDAL.MR
             SqlParameter[] parameters = {	
                                           new SqlParameter("@EduCatID", SqlDbType.Int)};
             parameters[0].Value = EduCatID;
-            SqlDataReader dr = SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Educat_B_GetList",parameters);
-            return dr;
+            return SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Educat_B_GetList",parameters);
         }
 	
 		#endregion

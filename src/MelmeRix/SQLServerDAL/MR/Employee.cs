@@ -398,8 +398,7 @@ namespace MelmeRix.SQLServerDAL.MR
 
             // This method binds @DepID as an int, while the three-argument GetList sends it to the
             // same procedure as varchar together with other parameters.
-            SqlDataReader reader = DbHelperSQL.RunProcedure("UP_MR_Employee_GetListByDepID", parameters);
-            return reader;
+            return DbHelperSQL.RunProcedure("UP_MR_Employee_GetListByDepID", parameters);
         }
 
         /// <summary>
@@ -455,8 +454,7 @@ namespace MelmeRix.SQLServerDAL.MR
             SqlParameter[] parameters = {
 					new SqlParameter("@EmpID", SqlDbType.Int,4)};
             parameters[0].Value = EmpID;
-            SqlDataReader reader = DbHelperSQL.RunProcedure("UP_MR_Employee_GetModelByEmpID", parameters);
-            return reader;
+            return DbHelperSQL.RunProcedure("UP_MR_Employee_GetModelByEmpID", parameters);
         }
 
         public int UpdateField(int EmpID, string Address, string Email, string Mobile, string OfficeFax, string OfficeTel, string Tel, string WorkConfine)

@@ -98,8 +98,7 @@ namespace MelmeRix.SQLServerDAL.MR
             SqlParameter[] parameters = {	
                                           new SqlParameter("@SexID", SqlDbType.Int)};
             parameters[0].Value = SexID;
-            DataSet ds = DbHelperSQL.RunProcedure("UP_MR_Sex_B_GetList",parameters, "ds");
-            return ds;
+            return DbHelperSQL.RunProcedure("UP_MR_Sex_B_GetList",parameters, "ds");
         }
 
         /// <summary>
@@ -111,8 +110,7 @@ namespace MelmeRix.SQLServerDAL.MR
 											new SqlParameter("@SexID", SqlDbType.Int) };
             parameters[0].Value = SexID;
 
-            SqlDataReader dr = SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Sex_B_GetList", parameters);
-            return dr;
+            return SQLServerDAL.DbHelperSQL.RunProcedure("UP_MR_Sex_B_GetList", parameters);
         }
 
         #endregion
