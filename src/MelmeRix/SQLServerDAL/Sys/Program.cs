@@ -11,7 +11,7 @@ namespace MelmeRix.SQLServerDAL.Sys
 	{
 		public Program()
 		{}
-		#region  ≥…‘±∑Ω∑®
+		#region  BasicMethod
 
 		public int Add(MelmeRix.Model.Sys.Program model)
 		{
@@ -203,6 +203,6 @@ namespace MelmeRix.SQLServerDAL.Sys
 
 
 
-		#endregion  ≥…‘±∑Ω∑®
+		#endregion  BasicMethod
 	}
 }

@@ -11,7 +11,7 @@ namespace MelmeRix.SQLServerDAL.Sys
 	{
 		public System()
 		{}
-		#region  ≥…‘±∑Ω∑®
+		#region  BasicMethod
 
 		public int Add(MelmeRix.Model.Sys.System model)
 		{
@@ -189,6 +189,6 @@ namespace MelmeRix.SQLServerDAL.Sys
 			return DbHelperSQL.RunProcedure("UP_Sys_System_GetListByRoleID",param);
 		}
 
-		#endregion  ≥…‘±∑Ω∑®
+		#endregion  BasicMethod
 	}
 }

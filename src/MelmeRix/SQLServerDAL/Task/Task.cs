@@ -12,7 +12,7 @@ namespace MelmeRix.SQLServerDAL.Task
 	{
 		public Task()
 		{}
-		#region  ≥…‘±∑Ω∑®
+		#region  BasicMethod
 
 		public int Add(MelmeRix.Model.Task.Task model)
 		{
@@ -121,6 +121,6 @@ namespace MelmeRix.SQLServerDAL.Task
             param[1].Value=TaskDate;
             return DbHelperSQL.RunProcedure("UP_Task_GetListToday",param,"ds");
         }
-		#endregion  ≥…‘±∑Ω∑®
+		#endregion  BasicMethod
 	}
 }
